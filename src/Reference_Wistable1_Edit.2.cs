@@ -9,7 +9,6 @@ namespace WIS_ON_PadisPubForms
 	using System.Windows.Forms;
 	using WIS_PUB_ConsumeClass.util;
 	using WIS_PUB_Forms.util;
-	using WIS_PUB_ConsumeClass.common;
 	using WIS_ON_Webservers.WS_GAInfo;
 	#endregion
 	/// <summary>

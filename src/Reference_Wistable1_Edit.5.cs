@@ -7,25 +7,16 @@ namespace WIS_ON_PadisPubForms
 	using WIS_ON_Forms;                                               //WIS_ON_Forms 命名空间定义在 WIS_ON_Forms.dll 中
 	using FlexCell;
 	using WIS_PUB_Class;
-	using WIS_ON_PublicUtilForms;
-	using WIS_ON_PublicUtilForms.PubForms;
 	using WIS_ON_PadisPubForms;
 
-	using GoldPrinter;
-	using WIS_PUB_BUSINESS;
 	using WIS_On_OtherForms;
-	using WIS_ON_PublicUtilForms.PubEps;
 	using WIS_ON_Webservers;
 	using WIS_ON_Webservers.padis;
 	using System.Data.SqlClient;
-	using WIS_ON_Webservers.Webservices;
 
-	using WIS_ON_PadisPubForms.cls_file;
-	using WIS_ON_Controls;
 	using WIS_PUB_ConsumeClass;
 	using WIS_PUB_ConsumeClass.util;
 
-	using WIS_PUB_ConsumeClass.util.ExceptionHander;
 
 	public partial class Reference_Wistable1_Edit : System.Windows.Forms.Form
 	{		

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using WIS_PUB_Class;
-using GoldPrinter;
 using WIS_ON_Webservers;
 using WIS_PUB_ConsumeClass;
 using WIS_PUB_ConsumeClass.util;

@@ -5,7 +5,6 @@ using System.Data;
 using WIS_PUB_ConsumeClass;
 using System.Windows.Forms;
 using WT_Win_Control;
-using WIS_PUB_Class.Sys_Manager_Optimal;
 using System.Data.SqlTypes;
 using WIS_PUB_ConsumeClass.util;
 #endregion

@@ -10,7 +10,6 @@ using WIS_ON_Forms;
 using WIS_PUB_Forms;
 using WT_Win_Control;
 using FlexCell;
-using GoldPrinter;
 using WIS_On_OtherForms;
 using WIS_ON_PadisPubForms;
 

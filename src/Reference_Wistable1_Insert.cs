@@ -6,7 +6,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Threading;
 using System.Runtime.InteropServices;
-using GoldPrinter;
 using System.Xml;
 using WIS_PUB_Class;
 using WT_Win_Control;

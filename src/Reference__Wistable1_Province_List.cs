@@ -10,7 +10,6 @@ using WIS_PUB_ConsumeClass;
 using WIS_PUB_ConsumeClass.util;
 using WIS_PUB_Forms;
 using WIS_PUB_Forms.Public;
-using GoldPrinter;
 
 namespace WIS_ON_PadisPubForms
 {
@@ -39,7 +38,7 @@ namespace WIS_ON_PadisPubForms
 
         private void button1_Click(object sender, EventArgs e)
         {
-            Public.frm_Address f = new Public.frm_Address();
+            frm_Address f = new frm_Address();
             f.hjdtype = "hjd";
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)

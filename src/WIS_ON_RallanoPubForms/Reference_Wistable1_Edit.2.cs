@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace WIS_ON_RallanoPubForms
+namespace WIS_ON_PadisPubForms
 {
     /// <summary>
     /// 基础信息户主表信息添加

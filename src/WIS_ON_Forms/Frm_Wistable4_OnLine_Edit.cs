@@ -1,0 +1,13 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace WIS_ON_Forms.DB_Opt_OnLine
+{
+    public partial class Frm_Wistable4_OnLine_Edit : Form
+    {
+        public string personid;
+        public void setInfoID(string infoID) { throw new NotImplementedException(); }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FlexCell
+{
+    public enum ResizeEnum { None, Both, Rows }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace FlexCell
+{
+    public class Selection : Range
+    {
+        public int FirstRow { get; }
+    }
+}
