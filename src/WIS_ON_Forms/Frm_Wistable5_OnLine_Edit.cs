@@ -1,12 +1,16 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace WIS_ON_Forms.DB_Opt_OnLine
 {
-    public partial class Frm_Wistable5_OnLine_Edit : Form
+    /// <summary>编辑生殖健康检查：setInfoID 给出记录 ID。</summary>
+    public class Frm_Wistable5_OnLine_Edit : Frm_Wistable5_OnLine
     {
-        public void setInfoID(string infoID) { throw new NotImplementedException(); }
+        public Frm_Wistable5_OnLine_Edit()
+        {
+            this.Text = "编辑_生殖健康检查(在线)";
+        }
+
+        public void setInfoID(string infoID)
+        {
+            this.infoID = infoID ?? "";
+        }
     }
 }

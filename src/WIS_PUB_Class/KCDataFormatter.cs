@@ -1,12 +1,19 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
+using System.IO;
+using System.IO.Compression;
 
 namespace WIS_PUB_Class
 {
     public static class KCDataFormatter
     {
-        public static byte[] Decompress(byte[] data) { throw new NotImplementedException(); }
+        /// <summary>解压服务返回的 gzip 数据。</summary>
+        public static byte[] Decompress(byte[] data)
+        {
+            using (GZipStream gz = new GZipStream(new MemoryStream(data), CompressionMode.Decompress))
+            using (MemoryStream ms = new MemoryStream())
+            {
+                gz.CopyTo(ms);
+                return ms.ToArray();
+            }
+        }
     }
 }

@@ -1,13 +1,13 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-
+// Replacement for the relation-transfer (migration) history web service (TBLMigrationHistory_WS) over the local Store (table TBLMIGRATIONHISTORY).
 namespace WIS_ON_Webservers.TBLMigrationHistory_WS
 {
     public partial class TBLMIGRATIONHISTORY_WSSoapClient
     {
         public TBLMIGRATIONHISTORY_WSSoapClient() { }
-        public byte[] querybypersonid(string personid, string addressCode, string userID) { throw new NotImplementedException(); }
+
+        public byte[] querybypersonid(string personid, string addressCode, string userID)
+        {
+            return Store.Query("TBLMIGRATIONHISTORY", "PERSONID", personid);
+        }
     }
 }

@@ -1,13 +1,26 @@
-using System;
+// Replacement for the household web service (WISTABLEHU_WS) over the local Store (table WISTABLEHU).
 using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
+using System.Linq;
 
 namespace WIS_ON_Webservers.WISTABLEHU_WS1
 {
     public partial class WISTABLEHU_WSSoapClient
     {
         public WISTABLEHU_WSSoapClient() { }
-        public string insert(string p0, string wisfield101, string p2, string getLocalAddressName, string wisfield106, string p5, string wisfieldsbdw, string wisfieldsbdw2, string userID) { throw new NotImplementedException(); }
+
+        /// <summary>Makes a household; its id is the reporting unit followed by a 4-digit number. "0" when the unit is not 12 digits.</summary>
+        public string insert(string hutype, string wisfield101, string huno, string huaddress, string wisfield106, string hutel, string wisfieldsbdw, string wisfieldxgdw, string userID)
+        {
+            string unit = (wisfieldsbdw ?? "").Trim();
+            if (unit.Length != 12 || !unit.All(char.IsDigit)) return "0";
+            DataSet ds = Store.Load();
+            DataTable t = Store.Table(ds, "WISTABLEHU");
+            int n = t.Rows.Cast<DataRow>().Count(r => Store.V(r, "HJDPERSONID").StartsWith(unit)) + 1;
+            string id = unit + n.ToString("0000");
+            Store.Add(t, "HJDPERSONID,HUTYPE,WISFIELD101,HUNO,HUADDRESS,WISFIELD106,HUTEL,WISFIELDSBDW,WISFIELDXGDW,WISFIELDSBSJ,USERID",
+                id, hutype, wisfield101, huno, huaddress, wisfield106, hutel, unit, wisfieldxgdw, Store.Today, userID);
+            Store.Save(ds);
+            return id;
+        }
     }
 }

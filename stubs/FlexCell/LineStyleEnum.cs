@@ -1,9 +1,0 @@
-using System;
-using System.Data;
-using System.Drawing;
-using System.Windows.Forms;
-
-namespace FlexCell
-{
-    public enum LineStyleEnum { Thin, None }
-}
