@@ -28,14 +28,10 @@ namespace WIS_ON_PadisPubForms
 			// Initialize the flag to null.
 			Control focusControl = null;
 
-			// Get the handle to the focused control.
-			IntPtr focusHandle = GetFocus();
-
-			// If the handle is not zero, find the control.
-			if(focusHandle != IntPtr.Zero)
-				// Note that if the focused Control is not a .NET Control, then
-				// this will return null.
-				focusControl = System.Windows.Forms.Control.FromHandle(focusHandle);
+			// Follow the active controls down to the innermost focused one.
+			focusControl = this.ActiveControl;
+			while (focusControl is ContainerControl && ((ContainerControl)focusControl).ActiveControl != null)
+				focusControl = ((ContainerControl)focusControl).ActiveControl;
 
 			// Return the control.
 			return focusControl;

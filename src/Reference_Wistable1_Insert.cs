@@ -215,10 +215,10 @@ namespace WIS_ON_PadisPubForms
         {
             // Returns the control with focus, null if not found
             Control focusedControl = null;
-            IntPtr focusedHandle = GetFocus();
-            if (focusedHandle != IntPtr.Zero)
-                // Note that if the focused Control is not a .Net control, then this will return null.
-                focusedControl = Control.FromHandle(focusedHandle);
+            // Follow the active controls down to the innermost focused one.
+            focusedControl = this.ActiveControl;
+            while (focusedControl is ContainerControl && ((ContainerControl)focusedControl).ActiveControl != null)
+                focusedControl = ((ContainerControl)focusedControl).ActiveControl;
             return focusedControl;
         }
         #endregion
@@ -2563,8 +2563,7 @@ namespace WIS_ON_PadisPubForms
         /// </summary>
         private void WISFIELD111_Leave(object sender, System.EventArgs e)
         {
-            // GetFocus returns null when focus went to a window that is not a .NET control, or to
-            // none at all. myControl.Name then throws, because the null is not checked.
+            // GetFocusedControl returns null only when no control of the form is active.
             Control myControl = GetFocusedControl();
             string cname = myControl.Name;
             if (cname != "BTN_CANCEL")
