@@ -82,7 +82,14 @@ namespace WIS_ON_Forms
             if (v == "") return "";
             if (kind == "c") return SubsManager.getSystemParamValue(v);
             if (kind == "a") return SubsManager.getAddressName(v);
-            return kind == "d" ? Tl.ld2sd(v) : v;
+            return kind == "d" ? Date(v) : v;
+        }
+
+        /// <summary>日期显示为 yyyy-MM-dd(不是日期时原样)。</summary>
+        internal static string Date(string v)
+        {
+            string d = Tl.ld2sd(v);
+            return d.Length == 8 && Tl.IsInt(d) ? d.Substring(0, 4) + "-" + d.Substring(4, 2) + "-" + d.Substring(6) : v;
         }
 
         /// <summary>在表格中每行显示两项人员信息(名称、内容)；p 为 null 时只有表头。</summary>

@@ -164,6 +164,7 @@ namespace WIS_ON_Forms.DB_Flow_OnLine
             string[] head = { "姓名", "证件号码", "与户主关系", "现居管理单位" };
             grid1.Cols = head.Length + 1;
             grid1.Rows = 1;
+            grid1.Column(0).Visible = false;
             for (int c = 0; c < head.Length; c++)
             {
                 grid1.Cell(0, c + 1).Text = head[c];

@@ -76,7 +76,6 @@ namespace WIS_ON_Forms
             //
             // BTN_SAVE
             //
-            this.BTN_SAVE.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.BTN_SAVE.Location = new System.Drawing.Point(420, 200);
             this.BTN_SAVE.Name = "BTN_SAVE";
             this.BTN_SAVE.Size = new System.Drawing.Size(75, 23);
@@ -85,7 +84,6 @@ namespace WIS_ON_Forms
             //
             // BTN_CANCEL
             //
-            this.BTN_CANCEL.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
             this.BTN_CANCEL.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.BTN_CANCEL.Location = new System.Drawing.Point(505, 200);
             this.BTN_CANCEL.Name = "BTN_CANCEL";
@@ -120,6 +118,7 @@ namespace WIS_ON_Forms
         protected override void OnLoad(EventArgs e)
         {
             base.OnLoad(e);
+            BTN_SAVE.Top = BTN_CANCEL.Top = ClientSize.Height - 35;
             if (infoID != "") button1.Enabled = false;
             try
             {
@@ -151,7 +150,7 @@ namespace WIS_ON_Forms
             DataRow p = firstRow(wis1.queryByInfoID(person, Const.AddressCode, Const.userID));
             if (p == null) return;
             WISFIELD101.setMyValue(Tl.fld2str(p["WISFIELD101"]));
-            WISFIELD112.setMyValue(Tl.ld2sd(Tl.fld2str(p["WISFIELD112"])));
+            WISFIELD112.setMyValue(FrmAllInfo.Date(Tl.fld2str(p["WISFIELD112"])));
         }
 
         //人员检索

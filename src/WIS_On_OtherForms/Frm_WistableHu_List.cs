@@ -74,9 +74,10 @@ namespace WIS_On_OtherForms
         {
             base.OnLoad(e);
             string[] head = { "户编号", "户主姓名", "户地址", "户籍地", "上报日期" };
-            int[] width = { 110, 90, 160, 160, 80 };
+            int[] width = { 130, 80, 130, 170, 80 };
             grid1.Cols = head.Length + 1;
             grid1.Rows = 1;
+            grid1.Column(0).Visible = false;
             for (int c = 0; c < head.Length; c++)
             {
                 grid1.Cell(0, c + 1).Text = head[c];

@@ -107,6 +107,7 @@ namespace WIS_On_OtherForms
                 new WIS_ON_Webservers.Wistable55_WS.WISTABLE55_WSSoapClient().querybypersonid(guid, a, u) };
             grid2.Cols = 4;
             grid2.Rows = 1;
+            grid2.Column(0).Visible = false;
             grid2.Cell(0, 1).Text = "类别";
             grid2.Cell(0, 2).Text = "日期";
             grid2.Cell(0, 3).Text = "内容";

@@ -46,7 +46,7 @@ namespace WIS_PUB_Forms.Public
             Grd_DATALIST.ExtendLastCol = true;
             Grd_DATALIST.FixedRowColStyle = FlexCell.FixedRowColStyleEnum.Flat;
             Grd_DATALIST.BorderStyle = FlexCell.BorderStyleEnum.FixedSingle;
-            int[] widths = { 40, 40, 70, 40, 80, 140, 160, 160, 80 };
+            int[] widths = { 40, 40, 70, 40, 80, 150, 160, 160, 80 };
             string[] heads = { "", "GUID", "姓名", "性别", "出生日期", "公民身份号码", "服务管理单位", "现居管理单位", "流动状态" };
             for (int i = 0; i < widths.Length; i++)
             {
