@@ -39,7 +39,8 @@ namespace WIS_ON_PadisPubForms
                 case "insert":
                     Reference_Wistable1_Insert insert = new Reference_Wistable1_Insert(Const.AddressCode);
                     insert.type = arg;
-                    Application.Run(insert);
+                    // 主界面以模态方式打开，保存成功（DialogResult.OK）后读新人员的 GUID。
+                    if (insert.ShowDialog() == DialogResult.OK) Console.WriteLine(insert.re_guid);
                     break;
                 default:
                     DataRow person = ChoosePerson(arg == "1" ? "流入" : "流出");
@@ -78,26 +79,71 @@ namespace WIS_ON_PadisPubForms
                     Reference_Wistable1_Edit edit = new Reference_Wistable1_Edit(guid);
                     edit.flowtype = flowType;
                     edit.p_guid = guid;
+                    edit.TableIndex = "0";
+                    // the person's values: column WISFIELD101 -> public field _wisfield101, HJDPERSONID -> _hjdpersonid, ...
+                    foreach (DataColumn c in p.Table.Columns)
+                    {
+                        System.Reflection.FieldInfo fi = typeof(Reference_Wistable1_Edit).GetField("_" + c.ColumnName.ToLower());
+                        if (fi != null && fi.FieldType == typeof(string)) fi.SetValue(edit, Tl.fld2str(p[c]));
+                    }
+                    edit.wisfield104_old = Tl.fld2str(p["WISFIELD104"]);
+                    edit.wisfield136 = Tl.fld2str(p["WISFIELD136"]);
+                    edit.wisfield137 = Tl.fld2str(p["WISFIELD137"]);
+                    edit.wisfield1c2 = Tl.fld2str(p["WISFIELD1C2"]);
+                    edit._managerBeginTime = Tl.fld2str(p["MANAGEBEGINTIME"]);
+                    edit.p_type = Tl.fld2str(p["P_TYPE"]);
+                    edit.p_wisfield111 = Tl.fld2str(p["P_WISFIELD111"]);
+                    edit.p_punm = Tl.fld2str(p["P_PUNM"]);
+                    edit.No_id = Tl.fld2str(p["NO_ID"]);
+                    edit.Xch = Tl.fld2str(p["XCH"]);
                     return edit;
                 case "wistable2":
+                    // the chosen person is the referenced person (guid_P, *_P) and the woman the record is for (personid)
                     Reference_Wistable2_Insert w2 = new Reference_Wistable2_Insert();
                     w2.flowType = flowType;
-                    w2.guid_P = guid;
+                    w2.guid_P = w2.personid = guid;
+                    w2.wisfield111_P = Tl.fld2str(p["WISFIELD111"]);
+                    w2.wisfield104_p = Tl.fld2str(p["WISFIELD104"]);
+                    w2.wisfield106_p = Tl.fld2str(p["WISFIELD106"]);
+                    w2.wisfield101 = Tl.fld2str(p["WISFIELD101"]);
+                    w2.wisfield112 = Tl.fld2str(p["WISFIELD112"]);
+                    w2._wisfieldsbdw = Const.AddressCode;
+                    w2.SetAddressCode(Const.AddressCode);
+                    w2.setButtonEnabled(true);
                     return w2;
                 case "wistable3":
                     Reference_Wistable3_Insert w3 = new Reference_Wistable3_Insert();
-                    w3.type = flowType;
-                    w3.p_guid = guid;
+                    w3.p_type = flowType;
+                    w3.p_guid = w3.personid = guid;
+                    w3.p_wisfield101 = Tl.fld2str(p["WISFIELD101"]);
+                    w3.p_wisfield112 = Tl.fld2str(p["WISFIELD112"]);
+                    w3.p_wisfield111 = Tl.fld2str(p["WISFIELD111"]);
+                    w3.p_wisfield104 = Tl.fld2str(p["WISFIELD104"]);
+                    w3.p_wisfield106 = Tl.fld2str(p["WISFIELD106"]);
+                    w3.setAddress(Const.AddressCode);
                     return w3;
                 case "wistable4":
                     Reference_Wistable4_Insert w4 = new Reference_Wistable4_Insert();
-                    w4.p_type = flowType;
-                    w4.p_guid = guid;
+                    w4.p_type = flowType == "1" ? "4_1" : "4_2";
+                    w4.p_guid = w4.personid = guid;
+                    w4.P_wisfield101 = Tl.fld2str(p["WISFIELD101"]);
+                    w4.P_wisfield112 = Tl.fld2str(p["WISFIELD112"]);
+                    w4.p_wisfield111 = Tl.fld2str(p["WISFIELD111"]);
+                    w4.p_wisfield104 = Tl.fld2str(p["WISFIELD104"]);
+                    w4.p_wisfield106 = Tl.fld2str(p["WISFIELD106"]);
+                    w4._wisfieldsbdw = w4.AddressCode = Const.AddressCode;
                     return w4;
                 default:
+                    // the form sends every record through Reference_FolwOut_Wistable5, whatever the flow type
                     Reference_Wistable5_Insert w5 = new Reference_Wistable5_Insert();
                     w5.type = flowType;
-                    w5.p_guid = guid;
+                    w5.p_guid = w5._personid = guid;
+                    w5.p_wisfield101 = Tl.fld2str(p["WISFIELD101"]);
+                    w5.p_wisfield112 = Tl.fld2str(p["WISFIELD112"]);
+                    w5.p_wisfield111 = Tl.fld2str(p["WISFIELD111"]);
+                    w5.p_wisfield104 = Tl.fld2str(p["WISFIELD104"]);
+                    w5.p_wisfield106 = Tl.fld2str(p["WISFIELD106"]);
+                    w5.setButtonEnabled(true);
                     return w5;
             }
         }

@@ -41,11 +41,9 @@ namespace WIS_ON_PadisPubForms
             string SBDW = dgwistable2.Cell(dgwistable2.Selection.FirstRow, 12).Text;
             string DATEFLAG = dgwistable2.Cell(dgwistable2.Selection.FirstRow, 15).Text;
 
-            // The inquiry branch runs when GetSbdwEdit returns "yes" after trimming and lowering,
-            // so " YES " also counts. The contraception, childbirth and health-check handlers take
-            // the inquiry branch on the opposite result, so compare them before changing either
-            // test.
-            if (BaseBusiness.GetSbdwEdit(SBDW, _wisfield106_old, _wisfield104_old, Const.AddressCode, false).ToLower().Trim() == "yes")
+            // The inquiry branch runs when GetSbdwEdit does not return "yes" (no permission), as in
+            // the contraception, childbirth and health-check handlers.
+            if (BaseBusiness.GetSbdwEdit(SBDW, _wisfield106_old, _wisfield104_old, Const.AddressCode, false).ToLower().Trim() != "yes")
             {
                 // Answering No leaves the form open and sends nothing.
                 DialogResult dr1 = MessageBox.Show("无权限不能删除该对象妊娠信息！\n是否向相关单位发送妊娠信息删除不一致协查？", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

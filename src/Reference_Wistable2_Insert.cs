@@ -196,7 +196,7 @@ namespace WIS_ON_PadisPubForms
                         // This is parsed before _wisfield201 is rewritten by Tl.ld2sd on the next
                         // line. Convert.ToDateTime has to see the date as the user entered it, so
                         // these two statements cannot swap places.
-                        string time_chuxianshengyu = Convert.ToDateTime(_wisfield201).ToString("yyyy-MM-dd hh:mm:ss");
+                        string time_chuxianshengyu = Convert.ToDateTime(_wisfield201).ToString("yyyy-MM-dd HH:mm:ss");
 
                         _wisfield201 = Tl.ld2sd(_wisfield201);
                         _wisfield204 = Tl.ld2sd(_wisfield204);

@@ -688,7 +688,6 @@ namespace WIS_ON_PadisPubForms
             // 
             // button2
             // 
-            this.button2.Enabled = false;
             this.button2.Location = new System.Drawing.Point(258, 28);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(48, 21);

@@ -1725,6 +1725,7 @@ namespace WIS_ON_PadisPubForms
                 {
                     try
                     {
+                        Bindmoverhistory();
                         this.moverhistory = true;
 
                     }

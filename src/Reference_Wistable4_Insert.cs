@@ -1512,15 +1512,14 @@ namespace WIS_ON_PadisPubForms
                 }
 
             }
-            if (tabControl1.SelectedTab.Name.Equals("tpwistable3"))
+            if (tabControl1.SelectedTab.Name.Equals("tpwistable4"))
             {
                 if (!birth) { try { BindWistable3(); birth = true; }
                 catch {birth = false; MessageBox.Show("显示生养信息出现错误！"); return; }
                 }
             }
-            // The name "tpwistable4" refers to the page added second, whose text is 生养史 and whose
-            // grid is dgwistable3. BindWistable4 fills dgwistable4, which sits on tpwistable3.
-            if (tabControl1.SelectedTab.Name.Equals("tpwistable4"))
+            // The page tpwistable3 (避孕史) holds dgwistable4, which BindWistable4 fills.
+            if (tabControl1.SelectedTab.Name.Equals("tpwistable3"))
             {
                 if (!contraceptive) { 
                     try 
@@ -1543,13 +1542,13 @@ namespace WIS_ON_PadisPubForms
                 catch { foster = false; MessageBox.Show("显示社会抚养信息出现错误！"); return; }
                 }
             }
-            // For this tab, only the flag is set; nothing is bound.
             if (tabControl1.SelectedTab.Name.Equals("tblmovehistory"))//流动历史
             {
                 if (!moverhistory)
                 {
                     try
                     {
+                        Bindmoverhistory();
                         moverhistory = true;
                     }
                     catch { moverhistory = false; MessageBox.Show("显示流动历史信息出现错误！"); return; }

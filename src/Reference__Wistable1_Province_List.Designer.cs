@@ -244,6 +244,8 @@ namespace WIS_ON_PadisPubForms
             this.Grd_DATALIST.Size = new System.Drawing.Size(1012, 435);
             this.Grd_DATALIST.TabIndex = 54;
             this.Grd_DATALIST.UncheckedImage = ((System.Drawing.Bitmap)(resources.GetObject("Grd_DATALIST.UncheckedImage")));
+            this.Grd_DATALIST.RowColChange += new FlexCell.Grid.RowColChangeEventHandler(this.Grd_DATALIST_RowColChange);
+            this.Grd_DATALIST.LeaveCell += new FlexCell.Grid.LeaveCellEventHandler(this.Grd_DATALIST_LeaveCell);
             // 
             // PAGEPANEL
             // 

@@ -71,10 +71,11 @@ namespace WT_Win_Control
             return i < 0 || i >= codes.Length ? "" : codes[i];
         }
 
-        /// <summary>按代码选中；"" 或找不到的代码清空选择。</summary>
+        /// <summary>按代码选中；找不到的代码清空选择；"" 不改变当前选择（窗体先设默认值、再以空值 Bind 时保留默认值）。</summary>
         public void setMyValue(string value)
         {
-            comboBox1.SelectedIndex = string.IsNullOrEmpty(value) ? -1 : Array.IndexOf(codes, value.Trim());
+            if (string.IsNullOrEmpty(value)) return;
+            comboBox1.SelectedIndex = Array.IndexOf(codes, value.Trim());
         }
     }
 }
