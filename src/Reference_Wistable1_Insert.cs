@@ -2509,9 +2509,8 @@ namespace WIS_ON_PadisPubForms
                 {
                     // Enter is turned into a Tab keystroke, so pressing Enter moves focus to the
                     // next field in tab order instead of triggering a default button, and the key
-                    // is reported as handled. (SendKeys does not reach the window under Mono, so the
-                    // Tab key's own handling is called.)
-                    ProcessTabKey(true);
+                    // is reported as handled.
+                    SendKeys.Send("{TAB}");
                     return true;
                 }
                 if (keyData == Keys.Down)
@@ -2543,16 +2542,16 @@ namespace WIS_ON_PadisPubForms
             {
                 BTN_CANCEL.PerformClick();
             }
-            // Key values 37 and 38 are Left and Up, and they move back one field as Shift+Tab
-            // would. Key values 39 and 40 are Right and Down, and the branch below moves forward.
+            // Key values 37 and 38 are Left and Up, and they send Shift+Tab to move back one
+            // field. Key values 39 and 40 are Right and Down, and the branch below moves forward.
             // Inside multi-line or combo editors this overrides the arrow keys' own behaviour.
             if (e.KeyValue == 38 || e.KeyValue == 37)
             {
-                ProcessTabKey(false);
+                SendKeys.Send("+{Tab}");
             }
             if (e.KeyValue == 39 || e.KeyValue == 40)
             {
-                ProcessTabKey(true);
+                SendKeys.Send("{Tab}");
             }
         }
         #endregion

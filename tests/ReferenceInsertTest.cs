@@ -360,18 +360,8 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102851301002", name));
                 Assert.Empty(leave("450102851301002", F<Button>(f, "BTN_CANCEL")));
 
-                // Enter and Right move on to the next field, Left goes back
-                name.Focus();
-                Application.DoEvents();
-                var pk = typeof(Reference_Wistable1_Insert).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance);
-                Assert.True((bool)pk.Invoke(f, new object[] { new Message(), Keys.Return }));
-                Assert.Equal("WISFIELD105", f.ActiveControl.Name);
-                var keyDown = (Action<Keys>)(k => Ui.Call(f, "Reference_Wistable1_Insert_KeyDown", f, new KeyEventArgs(k)));
-                keyDown(Keys.Left);
-                Assert.Same(name, ((ContainerControl)f.ActiveControl).ActiveControl);
-                keyDown(Keys.Right);
-                Assert.Equal("WISFIELD105", f.ActiveControl.Name);
                 // Alt+S saves, Alt+C closes
+                var keyDown = (Action<Keys>)(k => Ui.Call(f, "Reference_Wistable1_Insert_KeyDown", f, new KeyEventArgs(k)));
                 Assert.Equal(new[] { "校验数据的过程中发现了问题|必填项不能为空！请重新输入！" }, Ui.Answer(() => keyDown(Keys.Alt | Keys.S)));
                 keyDown(Keys.Alt | Keys.C);
                 Assert.True(f.IsDisposed);

@@ -64,6 +64,8 @@ namespace WIS.Tests
             return (string)c.GetType().GetMethod("getMyValue").Invoke(c, null);
         }
 
+        static FlexCell.Grid Grid(object f, string name) { return Ui.Field<FlexCell.Grid>(f, name); }
+
         static List<string> Click(object f, string button, params object[] script)
         {
             return Ui.Answer(() => Ui.Field<Button>(f, button).PerformClick(), script);
@@ -93,7 +95,7 @@ namespace WIS.Tests
             return d =>
             {
                 if (name != null) { Set(d, "WISFIELD101", name); Ui.Call(d, "doQuery"); }
-                FlexCell.Grid g = Ui.Field<FlexCell.Grid>(d, "Grd_DATALIST");
+                FlexCell.Grid g = Grid(d, "Grd_DATALIST");
                 for (int r = 1; r < g.Rows; r++) if (g.Cell(r, 1).Text == guid) Ui.Call(g, "SelectRow", r);
                 Ui.Call(d, "button3_Click", null, EventArgs.Empty);
                 return d.DialogResult;
@@ -203,7 +205,7 @@ namespace WIS.Tests
                 List<string> seen = Click(f, "button1", Pick("王芳", "b-1"));
                 Assert.Equal("人员检索【育龄妇女】|", seen[0]);
                 Assert.Equal(new[] { "b-1", "王芳", "1988-06-20" }, new[] { f.personid, Get(f, "WISFIELD101"), Get(f, "WISFIELD112") });
-                FlexCell.Grid g = Ui.Field<FlexCell.Grid>(f, "dgwistable2");
+                FlexCell.Grid g = Grid(f, "dgwistable2");
                 Assert.Equal(new[] { 2, 1 }, new[] { g.Rows, int.Parse(g.Cell(1, 2).Text) });
                 Set(f, "WISFIELD2A1", "2");
                 Set(f, "WISFIELD201", Ago(20));
@@ -284,7 +286,7 @@ namespace WIS.Tests
                 });
                 Reference_Wistable3_Insert f = (Reference_Wistable3_Insert)Open("wistable3", "2", "b-1");
                 Ui.Field<TabControl>(f, "tabControl1").SelectedIndex = 5;
-                Assert.Equal(2, Ui.Field<FlexCell.Grid>(f, "dgtblmovehistory").Rows);
+                Assert.Equal(2, Grid(f, "dgtblmovehistory").Rows);
                 Assert.Equal("提示|选择的户成员信息有误，请重新选择！\n【提示：不能选择育龄妇女对象本人】", Click(f, "button2", Pick(null, "b-1"), DialogResult.OK)[1]);
                 Assert.Equal("人员检索【户成员表】|", Click(f, "button2", Pick(null, "c-1"))[0]);
                 Assert.Equal(new[] { "王小明", "00011", "2015-03-09", "450102201503090013" },
@@ -313,10 +315,10 @@ namespace WIS.Tests
                     Row(ds, "TBLMOVEHISTORY", "GUID,PERSONID,FLAG,WISFIELD104", "1", "a-1", "G", "450102001001001");
                 });
                 Form f = Open("wistable4", "1", "a-1");
-                FlexCell.Grid g = Ui.Field<FlexCell.Grid>(f, "dgwistable4");
+                FlexCell.Grid g = Grid(f, "dgwistable4");
                 Assert.Equal(new[] { "2", "20100101" }, new[] { g.Rows.ToString(), g.Cell(1, 2).Text });
                 Ui.Field<TabControl>(f, "tabControl1").SelectedIndex = 5;
-                Assert.Equal(2, Ui.Field<FlexCell.Grid>(f, "dgtblmovehistory").Rows);
+                Assert.Equal(2, Grid(f, "dgtblmovehistory").Rows);
                 Set(f, "WISFIELD401", Ago(30));
                 Assert.Equal(new[] { "避孕信息新增提示|信息录入成功！" }, Click(f, "BTN_SAVE"));
                 Assert.Equal("避孕信息新增提示|信息录入成功！【注意：该对象存在未关闭的避孕信息！】", Click(f, "BTN_SAVE")[0]);
