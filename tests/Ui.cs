@@ -47,6 +47,7 @@ namespace WIS.Tests
                     finally
                     {
                         foreach (Form f in new List<Form>(OpenForms())) f.Dispose();
+                        File.Delete(Environment.GetEnvironmentVariable("WIS_DATA"));
                         done.Set();
                     }
                 });

@@ -211,16 +211,15 @@ namespace WIS_ON_Forms
         /// <summary>控件的值：代码、文本，日期为 yyyyMMdd。</summary>
         internal static string getValue(Control c)
         {
-            if (c is LblText) return ((LblText)c).getMyValue().Trim();
             if (c is LblComboBox) return ((LblComboBox)c).getMyValue().Trim();
-            return ((LblTextDateEx)c).getMyValue().Trim().Replace("-", "");
+            string v = ((LblText)c).getMyValue().Trim();
+            return c is LblTextDateEx ? v.Replace("-", "") : v;
         }
 
         internal static void setValue(Control c, string v)
         {
-            if (c is LblText) ((LblText)c).setMyValue(v);
-            else if (c is LblComboBox) ((LblComboBox)c).setMyValue(v);
-            else ((LblTextDateEx)c).setMyValue(v);
+            if (c is LblComboBox) ((LblComboBox)c).setMyValue(v);
+            else ((LblText)c).setMyValue(v);
         }
 
         /// <summary>查询结果的第一行，无结果时为 null。</summary>

@@ -41,18 +41,8 @@ namespace WIS_PUB_Forms.Public
 
         private void Frm_RengYuanJS_Load(object sender, EventArgs e)
         {
-            Grd_DATALIST.Cols = 9;
-            Grd_DATALIST.DisplayFocusRect = false;
-            Grd_DATALIST.ExtendLastCol = true;
-            Grd_DATALIST.FixedRowColStyle = FlexCell.FixedRowColStyleEnum.Flat;
-            Grd_DATALIST.BorderStyle = FlexCell.BorderStyleEnum.FixedSingle;
-            int[] widths = { 40, 40, 70, 40, 80, 150, 160, 160, 80 };
-            string[] heads = { "", "GUID", "姓名", "性别", "出生日期", "公民身份号码", "服务管理单位", "现居管理单位", "流动状态" };
-            for (int i = 0; i < widths.Length; i++)
-            {
-                Grd_DATALIST.Column(i).Width = widths[i];
-                Grd_DATALIST.Cell(0, i).Text = heads[i];
-            }
+            PickParts.SetColumns(Grd_DATALIST, new int[] { 40, 40, 70, 40, 80, 150, 160, 160, 80 },
+                new string[] { "", "GUID", "姓名", "性别", "出生日期", "公民身份号码", "服务管理单位", "现居管理单位", "流动状态" });
             Grd_DATALIST.Column(1).Visible = false;
             if (_dataType != enumDataType.wistable1)
             {
@@ -119,28 +109,15 @@ namespace WIS_PUB_Forms.Public
                 }
             }
 
-            Grd_DATALIST.AutoRedraw = false;
-            Grd_DATALIST.Rows = dt.Rows.Count + 1;
-            for (int i = 0; i < dt.Rows.Count; i++)
-            {
-                DataRow r = dt.Rows[i];
-                Grd_DATALIST.Cell(i + 1, 0).Text = (i + 1).ToString();
-                Grd_DATALIST.Cell(i + 1, 1).Text = Tl.fld2str(r["GUID"]);
-                Grd_DATALIST.Cell(i + 1, 2).Text = Tl.fld2str(r["WISFIELD101"]);
-                Grd_DATALIST.Cell(i + 1, 3).Text = SubsManager.getSystemParamValue(Tl.fld2str(r["WISFIELD1A1"]));
-                Grd_DATALIST.Cell(i + 1, 4).Text = Tl.ld2sd(Tl.fld2str(r["WISFIELD112"]));
-                Grd_DATALIST.Cell(i + 1, 5).Text = Tl.fld2str(r["WISFIELD111"]);
-                Grd_DATALIST.Cell(i + 1, 6).Text = SubsManager.getAddressName(Tl.fld2str(r["WISFIELD106"]));
-                Grd_DATALIST.Cell(i + 1, 7).Text = SubsManager.getAddressName(Tl.fld2str(r["WISFIELD104"]));
-                Grd_DATALIST.Cell(i + 1, 8).Text = FlowOf(r);
-            }
-            Grd_DATALIST.Locked = true;
-            Grd_DATALIST.AutoRedraw = true;
-            Grd_DATALIST.Refresh();
-            if (dt.Rows.Count == 0)
-            {
-                MessageBox.Show("没有查到符合条件的人员信息！", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            }
+            PickParts.Fill(Grd_DATALIST, dt, r => new string[] {
+                Tl.fld2str(r["GUID"]),
+                Tl.fld2str(r["WISFIELD101"]),
+                SubsManager.getSystemParamValue(Tl.fld2str(r["WISFIELD1A1"])),
+                Tl.ld2sd(Tl.fld2str(r["WISFIELD112"])),
+                Tl.fld2str(r["WISFIELD111"]),
+                SubsManager.getAddressName(Tl.fld2str(r["WISFIELD106"])),
+                SubsManager.getAddressName(Tl.fld2str(r["WISFIELD104"])),
+                FlowOf(r) }, "没有查到符合条件的人员信息！");
         }
 
         private static string FlowOf(DataRow r)
@@ -159,13 +136,8 @@ namespace WIS_PUB_Forms.Public
 
         private void button3_Click(object sender, EventArgs e)
         {
-            int row = Grd_DATALIST.Selection.FirstRow;
-            if (dt == null || row <= 0 || row > dt.Rows.Count)
-            {
-                MessageBox.Show("请选择一条信息进行操作！", "操作失败", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
-                return;
-            }
-            DataRow r = dt.Rows[row - 1];
+            DataRow r = PickParts.Selected(Grd_DATALIST, dt);
+            if (r == null) return;
             sGuid = Tl.fld2str(r["GUID"]);
             DataTable t = dt.Clone();
             t.ImportRow(r);
@@ -174,11 +146,6 @@ namespace WIS_PUB_Forms.Public
             type = FlowOf(r);
             color = BaseBusiness.getcolor(type, "").Name;
             this.DialogResult = DialogResult.OK;
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
-            Close();
         }
 
         private System.Windows.Forms.Panel PAL_QUERYSET;
@@ -249,47 +216,12 @@ namespace WIS_PUB_Forms.Public
             // 
             // Grd_DATALIST
             // 
-            this.Grd_DATALIST.AllowUserResizing = FlexCell.ResizeEnum.Both;
-            this.Grd_DATALIST.BackColorBkg = System.Drawing.Color.White;
-            this.Grd_DATALIST.DefaultFont = new System.Drawing.Font("宋体", 9F);
-            this.Grd_DATALIST.DisplayRowNumber = true;
-            this.Grd_DATALIST.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.Grd_DATALIST.Font = new System.Drawing.Font("宋体", 9F);
-            this.Grd_DATALIST.MultiSelect = false;
-            this.Grd_DATALIST.Name = "Grd_DATALIST";
-            this.Grd_DATALIST.Rows = 1;
-            this.Grd_DATALIST.SelectionMode = FlexCell.SelectionModeEnum.ByRow;
-            this.Grd_DATALIST.TabIndex = 1;
-            this.Grd_DATALIST.DoubleClick += new System.EventHandler(this.button3_Click);
+            PickParts.InitGrid(this.Grd_DATALIST, "Grd_DATALIST", 1, new System.EventHandler(this.button3_Click));
             // 
-            // panel1
+            // panel1, button3（确定）, button2（取消）
             // 
-            this.panel1.Controls.Add(this.button3);
-            this.panel1.Controls.Add(this.button2);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(780, 36);
+            PickParts.InitButtons(this.panel1, this.button3, this.button2, 780, 590, new System.EventHandler(this.button3_Click));
             this.panel1.TabIndex = 2;
-            // 
-            // button3
-            // 
-            this.button3.Location = new System.Drawing.Point(590, 6);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 0;
-            this.button3.Text = "确定";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
-            // 
-            // button2
-            // 
-            this.button2.Location = new System.Drawing.Point(680, 6);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "取消";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // Frm_RengYuanJS
             // 

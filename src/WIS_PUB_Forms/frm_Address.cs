@@ -62,17 +62,12 @@ namespace WIS_PUB_Forms.Public
         {
             if (tvAddress.SelectedNode == null)
             {
-                MessageBox.Show("请选择一条信息进行操作！", "操作失败", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                PickParts.NotChosen();
                 return;
             }
             addrID = (string)tvAddress.SelectedNode.Tag;
             addrName = SubsManager.getAddressName(addrID);
             this.DialogResult = DialogResult.OK;
-        }
-
-        private void button2_Click(object sender, EventArgs e)
-        {
-            Close();
         }
 
         private System.Windows.Forms.TreeView tvAddress;
@@ -97,34 +92,10 @@ namespace WIS_PUB_Forms.Public
             this.tvAddress.TabIndex = 0;
             this.tvAddress.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.tvAddress_NodeMouseDoubleClick);
             // 
-            // panel1
+            // panel1, button3（确定）, button2（取消）
             // 
-            this.panel1.Controls.Add(this.button3);
-            this.panel1.Controls.Add(this.button2);
-            this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(340, 36);
+            PickParts.InitButtons(this.panel1, this.button3, this.button2, 340, 160, new System.EventHandler(this.button3_Click));
             this.panel1.TabIndex = 1;
-            // 
-            // button3
-            // 
-            this.button3.Location = new System.Drawing.Point(160, 6);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(75, 23);
-            this.button3.TabIndex = 0;
-            this.button3.Text = "确定";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.button3_Click);
-            // 
-            // button2
-            // 
-            this.button2.Location = new System.Drawing.Point(250, 6);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(75, 23);
-            this.button2.TabIndex = 1;
-            this.button2.Text = "取消";
-            this.button2.UseVisualStyleBackColor = true;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // frm_Address
             // 

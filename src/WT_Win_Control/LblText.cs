@@ -9,8 +9,8 @@ namespace WT_Win_Control
     /// </summary>
     public partial class LblText : UserControl
     {
-        private Label label1;
-        private TextBox textBox1;
+        protected Label label1;
+        protected TextBox textBox1;
 
         public LblText()
         {
@@ -55,8 +55,8 @@ namespace WT_Win_Control
         public Color mytextbackcolor { get { return textBox1.BackColor; } set { textBox1.BackColor = value; } }
         public Color mytextforecolor { get { return textBox1.ForeColor; } set { textBox1.ForeColor = value; } }
 
-        public string getMyValue() { return textBox1.Text; }
-        public void setMyValue(string value) { textBox1.Text = value; }
+        public virtual string getMyValue() { return textBox1.Text; }
+        public virtual void setMyValue(string value) { textBox1.Text = value; }
         public void resetMyValue() { textBox1.Text = ""; }
     }
 }
