@@ -20,8 +20,15 @@ namespace WIS.Tests
     {
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
 
+        // Under Mono, making a web service proxy lets System.Web install its own configuration system;
+        // outside the default AppDomain (as in this runner) appSettings then read empty, so each test
+        // starts with the client configuration read here.
+        static readonly FieldInfo configSystem = typeof(System.Configuration.ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+        static readonly object clientConfig;
+
         static Ui()
         {
+            if (System.Configuration.ConfigurationManager.AppSettings != null && configSystem != null) clientConfig = configSystem.GetValue(null);
             Thread t = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
             t.IsBackground = true;
             t.SetApartmentState(ApartmentState.STA);
@@ -39,6 +46,7 @@ namespace WIS.Tests
                     try
                     {
                         Environment.SetEnvironmentVariable("WIS_DATA", Path.Combine(Path.GetTempPath(), "wis-test-" + Guid.NewGuid().ToString("N") + ".xml"));
+                        if (clientConfig != null) configSystem.SetValue(null, clientConfig);
                         WIS_ON_PadisPubForms.Program.Login();
                         Messages.Clear();
                         body();

@@ -10,22 +10,6 @@ namespace WIS_ON_Webservers.padis
     [System.Web.Services.WebServiceBinding(Name = "LgServiceImpServiceSoapBinding", Namespace = "http://tempuri.org/")]
     public partial class LgServiceImpService : System.Web.Services.Protocols.SoapHttpClientProtocol
     {
-        // Under Mono, making a web service proxy lets System.Web install its own configuration system; outside
-        // the default AppDomain (e.g. in the test runner) appSettings then read empty. The client one is put back.
-        static readonly System.Reflection.FieldInfo configSystem = Type.GetType("System.Configuration.ConfigurationManager, System.Configuration, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")
-            .GetField("configSystem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-        static readonly object clientConfig;
-
-        static LgServiceImpService()
-        {
-            if (configSystem != null) clientConfig = configSystem.GetValue(null);
-        }
-
-        public LgServiceImpService()
-        {
-            if (clientConfig != null) configSystem.SetValue(null, clientConfig);
-        }
-
         /// <summary>returnCode "000" accepted, "207" the same message was already accepted, "100" empty message, "101" not XML.</summary>
         public string execute(string baoWen)
         {
