@@ -46,7 +46,7 @@ namespace WIS_ON_PadisPubForms
                     DataRow person = ChoosePerson(arg == "1" ? "流入" : "流出");
                     if (person == null) return 1;
                     Form f = OpenFor(cmd, arg, person);
-                    Application.Run(f);
+                    f.ShowDialog();
                     break;
             }
             return 0;

@@ -167,13 +167,14 @@ namespace WIS.Tests
                 Add(true, "张三丰", Id(1));
                 Add(true, "张小三", Id(2));
                 Add(true, "李四", Id(3));
+                Add(true, "张爱", Id(4));
                 var f = Open("流入");
                 Name(f, "ZS", true);
                 Assert.Empty(Query(f));
                 Assert.Equal(new[] { "张三丰" }, Names(f));
                 Name(f, "张", true);
                 Query(f);
-                Assert.Equal(new[] { "张小三", "张三丰" }, Names(f));
+                Assert.Equal(new[] { "张爱", "张小三", "张三丰" }, Names(f));
                 Name(f, "zs", false);
                 Assert.Equal(new[] { "提示|没有查到符合条件的人员信息！" }, Query(f));
                 Name(f, "李四", false);

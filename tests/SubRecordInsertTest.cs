@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using WIS_ON_PadisPubForms;
 using WIS_PUB_Class;
@@ -331,6 +332,36 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "避孕信息新增提示|信息录入成功！【注意：该对象存在未关闭的避孕信息！】" }, Ui.Answer(() => Ui.Call(o, "Reference_Wistable4_Insert_KeyDown", o, new KeyEventArgs(Keys.Alt | Keys.S))));
                 Ui.Call(o, "Reference_Wistable4_Insert_KeyDown", o, new KeyEventArgs(Keys.Alt | Keys.C));
                 Assert.True(o.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void TheStartOpensTheChosenWomansFormModallySoASaveEndsIt()
+        {
+            Ui.Run(() =>
+            {
+                Seed();
+                // a form left open without being modal is closed after a while, so the check fails instead of hanging
+                var guard = new Timer { Interval = 15000 };
+                guard.Tick += (s, e) => { guard.Stop(); foreach (Form o in new List<Form>(Application.OpenForms.Cast<Form>())) o.Close(); };
+                guard.Start();
+                int code = -1;
+                List<string> seen = Ui.Answer(() => code = Program.Main(new[] { "wistable4", "1" }), (Func<Form, DialogResult>)(d =>
+                {
+                    Ui.Field<ToolStripButton>(d, "BTN_QUERY").PerformClick();
+                    Ui.Call(Grid(d, "Grd_DATALIST"), "SelectRow", 1);
+                    Ui.Field<Button>(d, "button3").PerformClick();
+                    return d.DialogResult;
+                }), (Func<Form, DialogResult>)(f =>
+                {
+                    Set(f, "WISFIELD401", Ago(30));
+                    f.BeginInvoke((Action)(() => Ui.Field<Button>(f, "BTN_SAVE").PerformClick()));
+                    return DialogResult.None;
+                }));
+                guard.Stop();
+                Assert.Equal(0, code);
+                Assert.Equal("避孕信息新增提示|信息录入成功！", seen[2]);
+                Assert.Single(Rows("WISTABLE4"));
             });
         }
 

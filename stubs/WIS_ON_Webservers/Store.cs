@@ -164,12 +164,14 @@ namespace WIS_ON_Webservers
             return (max + 1).ToString();
         }
 
-        /// <summary>Rows by a WHERE fragment as the forms write it (DataTable.Select syntax; a leading "and" is dropped).</summary>
+        /// <summary>Rows by a WHERE fragment as the forms write it (DataTable.Select syntax; a leading "and" is dropped),
+        /// in the store's row order (Mono's Select sorts them by the filtered column).</summary>
         internal static List<DataRow> Select(DataTable t, string where)
         {
             string f = (where ?? "").Trim();
             if (f.StartsWith("and ", StringComparison.OrdinalIgnoreCase)) f = f.Substring(4);
-            return (f == "" ? t.Select() : t.Select(f)).ToList();
+            HashSet<DataRow> hit = new HashSet<DataRow>(f == "" ? t.Select() : t.Select(f));
+            return t.Rows.Cast<DataRow>().Where(hit.Contains).ToList();
         }
 
         /// <summary>The wire form of some rows of a table; page &gt; 0 returns that page and adds the table "Total".</summary>
