@@ -28,10 +28,17 @@ namespace WIS_ON_PadisPubForms
 			// Initialize the flag to null.
 			Control focusControl = null;
 
-			// Follow the active controls down to the innermost focused one.
+			// Follow the active controls down to the innermost one; a container that is only being
+			// entered has none yet, and its first selectable control in tab order gets the focus.
 			focusControl = this.ActiveControl;
-			while (focusControl is ContainerControl && ((ContainerControl)focusControl).ActiveControl != null)
-				focusControl = ((ContainerControl)focusControl).ActiveControl;
+			while (focusControl is ContainerControl)
+			{
+				ContainerControl box = (ContainerControl)focusControl;
+				Control next = box.ActiveControl ?? box.GetNextControl(null, true);
+				while (box.ActiveControl == null && next != null && !(next.CanSelect && next.TabStop)) next = box.GetNextControl(next, true);
+				if (next == null) break;
+				focusControl = next;
+			}
 
 			// Return the control.
 			return focusControl;

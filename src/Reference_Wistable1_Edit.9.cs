@@ -671,7 +671,7 @@ namespace WIS_ON_PadisPubForms
                 return false;
             if (keyData == Keys.Return)
             {
-                SendKeys.Send("{TAB}");
+                this.ProcessTabKey(true);
                 return true;
             }
             else
@@ -694,11 +694,11 @@ namespace WIS_ON_PadisPubForms
             // and Down, and they move focus forward.
             if (e.KeyValue == 38 || e.KeyValue == 37)
             {
-                SendKeys.Send("+{Tab}");
+                this.ProcessTabKey(false);
             }
             if (e.KeyValue == 39 || e.KeyValue == 40)
             {
-                SendKeys.Send("{Tab}");
+                this.ProcessTabKey(true);
             }
         }
         /// <summary>
@@ -741,7 +741,8 @@ namespace WIS_ON_PadisPubForms
                         if (!WIS_PUB_Class.Tl.CheckIDCard(WISFIELD111.getMyValue().Trim()))
                         {
                             MessageBox.Show("证件号码输入错误！请重新输入！", "提示");
-                            WISFIELD111.Focus();
+                            // Leave comes while the focus is still moving; the box takes it back once the move is done.
+                            this.BeginInvoke((MethodInvoker)delegate { WISFIELD111.Focus(); });
                             return;
                         }
                         string c = "";

@@ -215,10 +215,17 @@ namespace WIS_ON_PadisPubForms
         {
             // Returns the control with focus, null if not found
             Control focusedControl = null;
-            // Follow the active controls down to the innermost focused one.
+            // Follow the active controls down to the innermost one; a container that is only being
+            // entered has none yet, and its first selectable control in tab order gets the focus.
             focusedControl = this.ActiveControl;
-            while (focusedControl is ContainerControl && ((ContainerControl)focusedControl).ActiveControl != null)
-                focusedControl = ((ContainerControl)focusedControl).ActiveControl;
+            while (focusedControl is ContainerControl)
+            {
+                ContainerControl box = (ContainerControl)focusedControl;
+                Control next = box.ActiveControl ?? box.GetNextControl(null, true);
+                while (box.ActiveControl == null && next != null && !(next.CanSelect && next.TabStop)) next = box.GetNextControl(next, true);
+                if (next == null) break;
+                focusedControl = next;
+            }
             return focusedControl;
         }
         #endregion
@@ -2507,19 +2514,19 @@ namespace WIS_ON_PadisPubForms
             {
                 if (keyData == Keys.Return)
                 {
-                    // Enter is turned into a Tab keystroke, so pressing Enter moves focus to the
+                    // Enter moves focus as the Tab key does, to the
                     // next field in tab order instead of triggering a default button, and the key
                     // is reported as handled.
-                    SendKeys.Send("{TAB}");
+                    this.ProcessTabKey(true);
                     return true;
                 }
                 if (keyData == Keys.Down)
                 {
-                    SendKeys.Send("{TAB}");
+                    this.ProcessTabKey(true);
                 }
                 else
                 {
-                    SendKeys.Send(" {Tab}");
+                    this.ProcessTabKey(true);
                 }
                 return true;
             }
@@ -2542,16 +2549,16 @@ namespace WIS_ON_PadisPubForms
             {
                 BTN_CANCEL.PerformClick();
             }
-            // Key values 37 and 38 are Left and Up, and they send Shift+Tab to move back one
-            // field. Key values 39 and 40 are Right and Down, and the branch below moves forward.
+            // Key values 37 and 38 are Left and Up, and they move back one field as Shift+Tab
+            // does. Key values 39 and 40 are Right and Down, and the branch below moves forward.
             // Inside multi-line or combo editors this overrides the arrow keys' own behaviour.
             if (e.KeyValue == 38 || e.KeyValue == 37)
             {
-                SendKeys.Send("+{Tab}");
+                this.ProcessTabKey(false);
             }
             if (e.KeyValue == 39 || e.KeyValue == 40)
             {
-                SendKeys.Send("{Tab}");
+                this.ProcessTabKey(true);
             }
         }
         #endregion
@@ -2575,7 +2582,8 @@ namespace WIS_ON_PadisPubForms
                         if (!Tl.CheckIDCard(WISFIELD111.getMyValue().Trim()))
                         {
                             MessageBox.Show("证件号码输入错误！请重新输入！", "提示");
-                            this.WISFIELD111.Focus();
+                            // Leave comes while the focus is still moving; the box takes it back once the move is done.
+                            this.BeginInvoke((MethodInvoker)delegate { this.WISFIELD111.Focus(); });
                             return;
                         }
                         string sex = "";

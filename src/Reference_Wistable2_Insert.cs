@@ -604,18 +604,18 @@ namespace WIS_ON_PadisPubForms
             {
                 if (keyData == (Keys.Return))
                 {
-                    SendKeys.Send("{TAB}");
+                    this.ProcessTabKey(true);
                     return true;
                 }
                 else
                 {
                     if (keyData == Keys.Down)
                     {
-                        SendKeys.Send("{TAB}");
+                        this.ProcessTabKey(true);
                     }
                     else
                     {
-                        SendKeys.Send(" {Tab}");
+                        this.ProcessTabKey(true);
                     }
 
                     return true;
@@ -1859,11 +1859,11 @@ namespace WIS_ON_PadisPubForms
             // Right and Down move it forwards.
             if ((e.KeyValue == 38) || (e.KeyValue == 37))
             {
-                SendKeys.Send("+{Tab}");
+                this.ProcessTabKey(false);
             }
             else if ((e.KeyValue == 39) || (e.KeyValue == 40))
             {
-                SendKeys.Send("{Tab}");
+                this.ProcessTabKey(true);
             }
         }
         #endregion

@@ -1600,11 +1600,11 @@ namespace WIS_ON_PadisPubForms
             {
                 // Enter moves focus to the next field as Tab would, instead of pressing a default
                 // button.
-                if (keyData == Keys.Enter) { System.Windows.Forms.SendKeys.Send("{TAB}"); return true; }
+                if (keyData == Keys.Enter) { this.ProcessTabKey(true); return true; }
                 else
                 {
-                    if (keyData == Keys.Down) { System.Windows.Forms.SendKeys.Send("{TAB}"); }
-                    else { System.Windows.Forms.SendKeys.Send(" {Tab}"); }
+                    if (keyData == Keys.Down) { this.ProcessTabKey(true); }
+                    else { this.ProcessTabKey(true); }
                     return true;
                 }
             }
@@ -1844,11 +1844,11 @@ namespace WIS_ON_PadisPubForms
             }
             if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Left)
             {
-                System.Windows.Forms.SendKeys.Send("+{Tab}"); return;
+                this.ProcessTabKey(false); return;
             }
             if (e.KeyValue == (int)Keys.Right || e.KeyValue == (int)Keys.Down)
             {
-                System.Windows.Forms.SendKeys.Send("{Tab}"); return;
+                this.ProcessTabKey(true); return;
             }
         }
 

@@ -471,18 +471,18 @@ namespace WIS_ON_PadisPubForms
                 {
                     // Returning true marks the key as handled, so the focused control does not
                     // also get Enter.
-                    SendKeys.Send("{TAB}");
+                    this.ProcessTabKey(true);
                     return (true);
                 }
                 else
                 {
                     if (keyData == Keys.Down)
                     {
-                        SendKeys.Send("{TAB}");
+                        this.ProcessTabKey(true);
                     }
                     else
                     {
-                        SendKeys.Send(" {Tab}");
+                        this.ProcessTabKey(true);
                     }
                     return (true);
                 }
@@ -1638,15 +1638,15 @@ namespace WIS_ON_PadisPubForms
             {
                 this.BTN_CANCEL.PerformClick();
             }
-            // Key codes 37 and 38 are Left and Up and move focus back with Shift+Tab; 39 and 40
+            // Key codes 37 and 38 are Left and Up and move focus back as Shift+Tab does; 39 and 40
             // are Right and Down and move forward.
             if (e.KeyValue == 38 || e.KeyValue == 37)
             {
-                SendKeys.Send("+{Tab}");
+                this.ProcessTabKey(false);
             }
             if (e.KeyValue == 39 || e.KeyValue == 40)
             {
-                SendKeys.Send("{Tab}");
+                this.ProcessTabKey(true);
             }
         }
         #endregion

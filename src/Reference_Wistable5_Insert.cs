@@ -1314,7 +1314,7 @@ namespace WIS_ON_PadisPubForms
             //自行处理键盘按下事件的文本框的Tag值应设为 "Self-KeyPress", 文本框的 Multiline 属性应改为True
             if (keyData == Keys.Return)
             {
-                System.Windows.Forms.SendKeys.Send("{TAB}");
+                this.ProcessTabKey(true);
                 return true;
             }
             else
@@ -2525,12 +2525,12 @@ namespace WIS_ON_PadisPubForms
             // Down and move it forward.
             if (e.KeyValue == 38 || e.KeyValue == 37)
             {
-                System.Windows.Forms.SendKeys.Send("+{Tab}");
+                this.ProcessTabKey(false);
             }
 
             if (e.KeyValue == 39 || e.KeyValue == 40)
             {
-                System.Windows.Forms.SendKeys.Send("{Tab}");
+                this.ProcessTabKey(true);
             }
         }
 

@@ -340,13 +340,22 @@ namespace WIS.Tests
             {
                 string guid = Add(false, "赵敏", Id);
                 var f = Open("2", guid);
-                TextBox id = F<TextBox>(F<LblText>(f, "WISFIELD111"), "textBox1"), next = F<TextBox>(F<LblText>(f, "WISFIELD1A3"), "textBox1");
-                Func<string, List<string>> leave = v => { id.Focus(); id.Text = v; return Ui.Answer(() => { next.Focus(); Application.DoEvents(); }); };
-                Assert.Empty(leave("360102198707070018"));
+                TextBox id = F<TextBox>(F<LblText>(f, "WISFIELD111"), "textBox1");
+                // Tab to the next field, or the focus straight to a button as a click gives it
+                Func<string, Control, List<string>> leave = (v, to) =>
+                {
+                    id.Focus();
+                    id.Text = v;
+                    return Ui.Answer(() => { if (to == null) Ui.Call(f, "ProcessTabKey", true); else to.Focus(); Application.DoEvents(); });
+                };
+                Assert.Empty(leave("360102198707070018", null));
                 Assert.Equal("1987-07-07|00011", F<LblTextDateEx>(f, "WISFIELD112").getMyValue() + "|" + F<LblComboBox>(f, "WISField1A1").getMyValue());
-                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave(Tl.tranCardNo(Id)));
+                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave(Tl.tranCardNo(Id), null));
                 Assert.Equal("1992-01-01|00012", F<LblTextDateEx>(f, "WISFIELD112").getMyValue() + "|" + F<LblComboBox>(f, "WISField1A1").getMyValue());
-                Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102199201010023"));
+                Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102199201010023", null));
+                Assert.Same(F<LblText>(f, "WISFIELD111"), f.ActiveControl);
+                Assert.Empty(leave("450102199201010023", F<Button>(f, "BTN_CANCEL")));
+                Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102199201010023", F<Button>(f, "BTN_SAVE")));
                 // an outflow person without a household may not leave before joining one
                 Assert.Equal(new[] { "信息提示|该对象尚未入户！新建户还是选择户？\n点击[是]新建户信息，[否]则选择户入户！", "选择户|", "提示|该人员尚未入户，请选择入户！" },
                     Click(f, "BTN_CANCEL", DialogResult.No, DialogResult.Cancel));

@@ -358,6 +358,7 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave("450102850101002", name));
                 Assert.Equal(new[] { "1985-01-01", "00012" }, new[] { Get(f, "WISFIELD112"), Get(f, "WISField1A1") });
                 Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102851301002", name));
+                Assert.Same(F<LblText>(f, "WISFIELD111"), f.ActiveControl);
                 Assert.Empty(leave("450102851301002", F<Button>(f, "BTN_CANCEL")));
 
                 // Alt+S saves, Alt+C closes

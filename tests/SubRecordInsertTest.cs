@@ -366,6 +366,39 @@ namespace WIS.Tests
         }
 
         [Fact]
+        public void EnterAndTheArrowsMoveBetweenTheFieldsOfEachEntryForm()
+        {
+            Ui.Run(() =>
+            {
+                Seed();
+                var insert = new Reference_Wistable1_Insert(WIS_PUB_ConsumeClass.Const.AddressCode) { type = "1" };
+                insert.Show();
+                Form[] forms = { insert, Open("confirm", "2", "b-1"), Open("wistable2", "1", "a-1"), Open("wistable3", "1", "a-1"), Open("wistable4", "1", "a-1"), Open("wistable5", "1", "a-1") };
+                string[] start = { "WISFIELD101", "WISFIELD101", "WISFIELD2A1", "WISFIELD301", "WISFIELD401", "WISField5A8" };
+                for (int i = 0; i < forms.Length; i++)
+                {
+                    Form f = forms[i];
+                    Ui.Field<Control>(Ui.Field<object>(f, start[i]), "textBox1").Focus();
+                    Control first = Focused(f);
+                    Assert.True((bool)Ui.Call(f, "ProcessCmdKey", new Message(), Keys.Return));
+                    Control second = Focused(f);
+                    Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Down));
+                    Control third = Focused(f);
+                    Ui.Call(f, "OnKeyDown", new KeyEventArgs(Keys.Up));
+                    Assert.True(first != second && second != third && third != null && Focused(f) == second, f.Name);
+                }
+            });
+        }
+
+        /// <summary>The innermost active control.</summary>
+        static Control Focused(Control c)
+        {
+            Application.DoEvents();
+            while (c is ContainerControl && ((ContainerControl)c).ActiveControl != null) c = ((ContainerControl)c).ActiveControl;
+            return c;
+        }
+
+        [Fact]
         public void Wistable4RejectsWrongInput()
         {
             Ui.Run(() =>
