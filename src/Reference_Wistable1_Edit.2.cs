@@ -20,8 +20,8 @@ namespace WIS_ON_PadisPubForms
 		#region 定义变量
 
 		/// <summary>
-		/// Returns null both when the calling thread's queue has no focus and when the focused
-		/// window isn't a WinForms control, so callers must handle null either way.
+		/// Returns the control that has or is receiving the keyboard focus, or null when no control
+		/// of the form is active, so callers must handle null.
 		/// </summary>
 		private System.Windows.Forms.Control GetFocusedControl()
 		{

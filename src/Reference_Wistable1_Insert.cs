@@ -208,8 +208,8 @@ namespace WIS_ON_PadisPubForms
         [DllImport("user32.dll", CharSet = System.Runtime.InteropServices.CharSet.Auto)]
         internal static extern IntPtr GetFocus();
         /// <summary>
-        /// This returns the .NET control that has keyboard focus, or null when nothing has focus or
-        /// the focused window is not a .NET control.
+        /// This returns the control that has or is receiving the keyboard focus, or null when no
+        /// control of the form is active.
         /// </summary>
         private  Control GetFocusedControl()
         {
