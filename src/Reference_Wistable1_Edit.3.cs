@@ -85,7 +85,7 @@ namespace WIS_ON_PadisPubForms
 
             #region//教育程度、婚姻状况、政治面貌和民族
 
-            if (WISFIELD116.getMyValue().Trim() == null)
+            if (WISFIELD116.getMyValue().Trim() == "")
             {
                 _wisfield116_old = "";
             }

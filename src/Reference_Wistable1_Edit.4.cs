@@ -24,7 +24,7 @@ namespace WIS_ON_PadisPubForms
             if (WISField1A2.getMyValue().Trim() == ""//姓名
                 || WISFIELD101.getMyValue().Trim() == ""//年龄
                 || WISFIELD105.getMyValue().Trim() == ""//性别
-                || WISFIELD112.getMyValue()  =="" //出生日期
+                || WISFIELD112.getMyValue().Trim() =="" //出生日期
                 || WISField1A1.getMyValue().Trim() == ""//计生性别
                 || WISFIELD114.getMyValue().Trim() == ""//户籍性质
                 || WISFIELD115.getMyValue().Trim() == ""//与户主关系
@@ -33,7 +33,7 @@ namespace WIS_ON_PadisPubForms
                 || WISFIELD118.getMyValue().Trim() == ""//文化程度
                 || WISField1F3.getMyValue().Trim() == "")//特殊人群类别
             {
-                // Every listed field except the birth date is trimmed before the empty test.
+                // Every listed field is trimmed before the empty test.
                 str = "必填项不能为空！请重新输入！";
                 return str;
             }

@@ -538,12 +538,17 @@ namespace WIS_ON_PadisPubForms
 					// 1. 确定是否有HUID 若没有则 发起 新建户
 					if (_strHuid == "" || _strHuid == null) 
 					{
-						// With no household yet, Yes creates one through sAddHuInfo. "0", "5" and
-						// any "Z…" result are failures and abort the save. Any other result is
-						// taken as the new household id.
+						// With no household yet, Yes creates one through sAddHuInfo. An empty
+						// result (the exception is already shown), "0", "5" and any "Z…" result
+						// are failures and abort the save. Any other result is taken as the new
+						// household id.
 						if(System.Windows.Forms.MessageBox.Show("新建户还是选择户？点击[是]新建户信息，否则选择户入户！","信息提示",MessageBoxButtons.YesNo,MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
 						{
 							string strReturn = sAddHuInfo();
+							if (strReturn.Trim() == "")
+							{
+								return;
+							}
 							if (strReturn.Trim() == "0") 
 							{
 								MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
@@ -576,11 +581,13 @@ namespace WIS_ON_PadisPubForms
 							if(frm_hulist.ShowDialog()==DialogResult.OK)
 							{
 								_strHuid = frm_hulist.hjdpersonid;
+								frm_hulist.Dispose();
 								_hjdpersonid = _strHuid;
 								UPDATE = UPDATE +  " hjdpersonid ='" + _strHuid + "',";
 							}
 							else
 							{
+								frm_hulist.Dispose();
 								MessageBox.Show("该人员尚未入户，请选择入户！","提示");
 								return;
 							}

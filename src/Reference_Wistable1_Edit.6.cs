@@ -23,8 +23,8 @@ namespace WIS_ON_PadisPubForms
         /// <summary>
         /// Creates a new household for this person through the household service and returns the
         /// service's reply string. Callers treat "0" and anything starting with "Z" as a server
-        /// error and "5" as no permission, and any other value as the new household id. On an
-        /// exception it shows a message and returns an empty string.
+        /// error and "5" as no permission, and any other non-empty value as the new household id.
+        /// On an exception it shows a message and returns an empty string, which stops the caller.
         /// </summary>
         private string sAddHuInfo()
         {
@@ -128,8 +128,13 @@ namespace WIS_ON_PadisPubForms
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
                             string sss = sAddHuInfo();
-                            // The reply is checked in the order "0", "5", then the "Z" prefix.
-                            // Each of these stops the cancel and keeps the form open.
+                            // The reply is checked in the order empty, "0", "5", then the "Z"
+                            // prefix. Each of these stops the cancel and keeps the form open; an
+                            // empty reply means sAddHuInfo has already shown its exception.
+                            if (sss.Trim() == "")
+                            {
+                                return;
+                            }
                             if (sss.Trim() == "0")
                             {
                                 MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
@@ -199,6 +204,7 @@ namespace WIS_ON_PadisPubForms
                             if (dd.ShowDialog() == DialogResult.OK)
                             {
                                 _strHuid = dd.hjdpersonid;
+                                dd.Dispose();
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
@@ -239,6 +245,7 @@ namespace WIS_ON_PadisPubForms
                             {
                                 // Closing the list without choosing a household keeps this form
                                 // open, so the person cannot leave it without a household.
+                                dd.Dispose();
                                 MessageBox.Show("该人员尚未入户，请选择入户！", "提示");
                                 return;
                             }
@@ -265,6 +272,10 @@ namespace WIS_ON_PadisPubForms
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
                             string sss = sAddHuInfo();
+                            if (sss.Trim() == "")
+                            {
+                                return;
+                            }
                             if (sss.Trim() == "0")
                             {
                                 MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
@@ -323,6 +334,7 @@ namespace WIS_ON_PadisPubForms
                             if (dd.ShowDialog() == DialogResult.OK)
                             {
                                 _strHuid = dd.hjdpersonid;
+                                dd.Dispose();
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
@@ -361,6 +373,7 @@ namespace WIS_ON_PadisPubForms
                             }
                             else
                             {
+                                dd.Dispose();
                                 MessageBox.Show("该人员尚未入户，请选择入户！", "提示");
                                 return;
                             }
@@ -410,6 +423,7 @@ namespace WIS_ON_PadisPubForms
                 womancard.strTableName=  tablename;
                womancard.ShowDialog();
             }
+            womancard.Dispose();
         }
         /// <summary>
         /// Loads the sub-record grid that matches the table index. "0" (after trimming) loads

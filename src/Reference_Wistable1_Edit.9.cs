@@ -180,6 +180,7 @@ namespace WIS_ON_PadisPubForms
 
                 //户编码
                 WISFIELD105.setMyValue(_wisfield105);
+                _wisfield105_old = WISFIELD105.getMyValue().Trim();
 
                 //村（居委会）_行政区划代码
                 WISFIELD104.setMyValue(SubsManager.getAddressName(_wisfield104));
@@ -190,7 +191,7 @@ namespace WIS_ON_PadisPubForms
 
                 //编码片
                 WISFIELD103.setMyValue(_wisfield103);
-                _wisfield103_old = _wisfield104_old;
+                _wisfield103_old = WISFIELD103.getMyValue().Trim();
 
                 //住址(1A3)
                 WISFIELD1A3.setMyValue(_wisfield1a3);
@@ -722,7 +723,7 @@ namespace WIS_ON_PadisPubForms
         private void WISFIELD111_Leave(object sender, EventArgs e)
         {
             Control control = GetFocusedControl();
-            string controlName = control.Name;
+            string controlName = control == null ? null : control.Name;
             Control ctl_group1 = findControl(this.groupBox1, controlName);
             Control ctl_group2 = findControl(this.groupBox2, controlName);
             // The ID check and the date and code filling run only when the newly focused control
@@ -746,21 +747,21 @@ namespace WIS_ON_PadisPubForms
                             return;
                         }
                         string c = "";
-                        if (WISFIELD111.getMyValue().Length == 18)
+                        if (WISFIELD111.getMyValue().Trim().Length == 18)
                         {
                             // An 18-character number carries the birth date as eight digits from
                             // index 6 (yyyyMMdd) and a three-digit sequence at index 14. A number
                             // with "19900101" there fills the date as "1990-01-01".
-                            WISFIELD112.setMyValue(WISFIELD111.getMyValue().Substring(6, 4) + "-" + WISFIELD111.getMyValue().Substring(10, 2) + "-" + WISFIELD111.getMyValue().Substring(12, 2));
-                            c = WISFIELD111.getMyValue().Substring(14, 3);
+                            WISFIELD112.setMyValue(WISFIELD111.getMyValue().Trim().Substring(6, 4) + "-" + WISFIELD111.getMyValue().Trim().Substring(10, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(12, 2));
+                            c = WISFIELD111.getMyValue().Trim().Substring(14, 3);
                         }
-                        if (WISFIELD111.getMyValue().Length == 15)
+                        if (WISFIELD111.getMyValue().Trim().Length == 15)
                         {
                             // A 15-character number has only a two-digit year at index 6, so "19"
                             // is always put in front. "900101" becomes "1990-01-01", and the user
                             // is told to correct a year outside the 1900s by hand.
-                            WISFIELD112.setMyValue("19" + WISFIELD111.getMyValue().Substring(6, 2) + "-" + WISFIELD111.getMyValue().Substring(8, 2) + "-" + WISFIELD111.getMyValue().Substring(10, 2));
-                            c = WISFIELD111.getMyValue().Substring(12, 3);
+                            WISFIELD112.setMyValue("19" + WISFIELD111.getMyValue().Trim().Substring(6, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(8, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(10, 2));
+                            c = WISFIELD111.getMyValue().Trim().Substring(12, 3);
                             MessageBox.Show("该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！", "提示");
                         }
                         // This parse relies on c having been filled by the 18- or 15-character

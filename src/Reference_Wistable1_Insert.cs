@@ -267,10 +267,10 @@ namespace WIS_ON_PadisPubForms
                 pw.Text = "获取信息";
                 pw.label.Text = "系统正在获取公安信息，请稍候......";
 
-                // The police lookup runs on a pool thread while the progress window is shown
-                // modally. ShowDialog blocks here until getinfo calls End on the window, so
-                // strPersonInfo and bGetGAInfo are only read below after the worker has finished
-                // writing them.
+                // The police lookup is queued on a pool thread, which hands it back to the UI
+                // thread while the progress window is shown modally. ShowDialog blocks here until
+                // getinfo calls End on the window, so strPersonInfo and bGetGAInfo are only read
+                // below after the lookup has finished writing them.
                 ThreadPool.QueueUserWorkItem(new WaitCallback(getinfo), pw);
                 // The lookup cannot be cancelled part way, and it has no measurable progress, so
                 // both the cancel button and the bar are hidden.
@@ -705,8 +705,13 @@ namespace WIS_ON_PadisPubForms
                         stringHuid = sAddHuInfo();
                         // The reply is copied into _hjdpersonid before it is checked. On the
                         // failure returns below, that error code stays in the field, but nothing
-                        // is submitted because the method returns.
+                        // is submitted because the method returns. An empty reply means
+                        // sAddHuInfo has already shown its exception.
                         _hjdpersonid = stringHuid;
+                        if (stringHuid == "")
+                        {
+                            return;
+                        }
                         if (stringHuid == "0")
                         {
                             MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
@@ -727,14 +732,11 @@ namespace WIS_ON_PadisPubForms
                     {
                         try
                         {
-                            // Joining an existing household looks up its current members. Exactly
-                            // one row together with relationship "00022" is refused, because the
-                            // household would then have two heads.
+                            // Joining an existing household looks up its current heads. Any row
+                            // together with relationship "00022" is refused, because the
+                            // household would then have more than one head.
                             DataSet dsHU = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(  wis1.queryByHuzhu(  Const.AddressCode.Substring(0, 9), strHuid, Const.userID)));
-                            // The row count is compared as text to "1". Two or more existing
-                            // members do not trip this check, even when this person is marked as
-                            // head.
-                            if (Tl.fld2str(dsHU.Tables[0].Rows.Count) == "1" && _wisfield1a2 == "00022")
+                            if (dsHU.Tables[0].Rows.Count > 0 && _wisfield1a2 == "00022")
                             {
                                 _bIsHuZhu = false;
                                 MessageBox.Show("该户已存在户主，请更改与户主关系！", "提示");
@@ -1080,16 +1082,18 @@ namespace WIS_ON_PadisPubForms
 
         #region 获取远程信息
         /// <summary>
-        /// This runs on a thread-pool thread, not the UI thread. It turns off the cross-thread
-        /// check for every control so that gxjk can write straight into the form fields. It calls
-        /// End in both the failure and success paths so the modal progress window always closes and
-        /// button5_Click can continue.
+        /// This is queued on a thread-pool thread and hands itself over to the UI thread, because
+        /// gxjk writes the form fields and may show a message. It calls End in both the failure
+        /// and success paths so the modal progress window always closes and button5_Click can
+        /// continue.
         /// </summary>
         private void getinfo(object status)
         {
-            // This is a process-wide static setting. Once it has been set here it stays off for
-            // every form in the application, not just this one.
-            Control.CheckForIllegalCrossThreadCalls = false;
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new WaitCallback(getinfo), status);
+                return;
+            }
             IProgressCallback callback = status as IProgressCallback;
             this.Cursor = Cursors.WaitCursor;
             try
@@ -1115,8 +1119,8 @@ namespace WIS_ON_PadisPubForms
         /// <summary>
         /// This asks the police information service for one ID number and copies the fields of its
         /// XML reply into the form. bGetGAInfo is true only when a non-empty reply that does not
-        /// start with "查无此人" came back. A service error shows a message from this worker thread and
-        /// leaves bGetGAInfo false.
+        /// start with "查无此人" came back and was read as police data. A service error shows a message
+        /// and leaves bGetGAInfo false.
         /// </summary>
         private void gxjk(string SFZHM)
         {
@@ -1148,7 +1152,7 @@ namespace WIS_ON_PadisPubForms
                 if (strPersonInfo.Length == 0 || strPersonInfo.StartsWith("查无此人")) return;
 
                 // The flag is set before parsing. If the XML later fails to load, the outer catch
-                // swallows the error and the flag still reads true.
+                // clears it again, so the caller runs its own checks on the number.
                 bGetGAInfo = true;
 
                 XmlDocument xmldoc = new XmlDocument();
@@ -1159,8 +1163,8 @@ namespace WIS_ON_PadisPubForms
                 this.WISField1F3.Enabled = false;
                 XmlNode txnode = xmldoc.SelectSingleNode("RESPONSE/RESULT/ROW/TX");
                 // SelectSingleNode returns null when the path is absent. The null then throws on
-                // ChildNodes, and the outer empty catch ends parsing silently with whatever fields
-                // were already set.
+                // ChildNodes, and the outer catch ends parsing with whatever fields were already
+                // set and bGetGAInfo false.
                 XmlNode rootnodes = xmldoc.SelectSingleNode("RESPONSE/RESULT");// 获得根节点
                 // Every child of RESULT is treated as a row, and every child element of a row is
                 // matched by name. With several rows, later rows overwrite the values from earlier
@@ -1241,7 +1245,7 @@ namespace WIS_ON_PadisPubForms
             }
             catch
             {
-
+                bGetGAInfo = false;
             }
             #endregion
         }
@@ -2570,9 +2574,10 @@ namespace WIS_ON_PadisPubForms
         /// </summary>
         private void WISFIELD111_Leave(object sender, System.EventArgs e)
         {
-            // GetFocusedControl returns null only when no control of the form is active.
+            // GetFocusedControl returns null when no control of the form is active; that counts
+            // as any move other than to the cancel button.
             Control myControl = GetFocusedControl();
-            string cname = myControl.Name;
+            string cname = myControl == null ? "" : myControl.Name;
             if (cname != "BTN_CANCEL")
             {
                 if (WISField1F3.getMyValue().Trim()== "007810")
@@ -2587,24 +2592,24 @@ namespace WIS_ON_PadisPubForms
                             return;
                         }
                         string sex = "";
-                        if (WISFIELD111.getMyValue().Length == 18)
+                        if (WISFIELD111.getMyValue().Trim().Length == 18)
                         {
                             // For 18 digits the birth date is at positions 6 to 13 as yyyyMMdd. An
                             // example: the digits "19850312" starting at position 6 give
                             // "1985-03-12". The three digits at positions 14 to 16 hold the
                             // sequence used for sex.
-                            WISFIELD112.setMyValue(WISFIELD111.getMyValue().Substring(6, 4) + "-" + WISFIELD111.getMyValue().Substring(10, 2) + "-" + WISFIELD111.getMyValue().Substring(12, 2));
-                            sex = WISFIELD111.getMyValue().Substring(14, 3);
+                            WISFIELD112.setMyValue(WISFIELD111.getMyValue().Trim().Substring(6, 4) + "-" + WISFIELD111.getMyValue().Trim().Substring(10, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(12, 2));
+                            sex = WISFIELD111.getMyValue().Trim().Substring(14, 3);
                          
                         }
-                        if (WISFIELD111.getMyValue().Length == 15)
+                        if (WISFIELD111.getMyValue().Trim().Length == 15)
                         {
                             // A 15-digit number carries only a two-digit year at positions 6 and
                             // 7, so the century "19" is assumed. An example: "850312" at position
                             // 6 gives "1985-03-12". The sequence is at positions 12 to 14, and the
                             // user is told to correct the date if the century is wrong.
-                            WISFIELD112.setMyValue("19" + WISFIELD111.getMyValue().Substring(6, 2) + "-" + WISFIELD111.getMyValue().Substring(8, 2) + "-" + WISFIELD111.getMyValue().Substring(10, 2));
-                            sex = WISFIELD111.getMyValue().Substring(12, 3);
+                            WISFIELD112.setMyValue("19" + WISFIELD111.getMyValue().Trim().Substring(6, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(8, 2) + "-" + WISFIELD111.getMyValue().Trim().Substring(10, 2));
+                            sex = WISFIELD111.getMyValue().Trim().Substring(12, 3);
                             MessageBox.Show("该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！", "提示");
                         }
 

@@ -231,6 +231,7 @@ namespace WIS_ON_PadisPubForms
                     {
                         MessageBox.Show("操作中出现错误！请联系系统管理员！", "示例自治区乡镇客户端信息系统", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
+                    return;
                 }
                 if (type != "1")
                 {
@@ -364,7 +365,12 @@ namespace WIS_ON_PadisPubForms
         /// </summary>
         private void print(object status)
         {
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
+            // The grid is set up and previewed on the UI thread; the worker only hands it over.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new WaitCallback(print), status);
+                return;
+            }
             IProgressCallback callback = status as IProgressCallback;
             this.Cursor = Cursors.WaitCursor;
             try

@@ -73,6 +73,8 @@ namespace WIS.Tests
                 string change = (string)s.Tables["TBLMESSAGE"].Select("PERSONID='" + guid + "'")[0]["CONTENT"];
                 Assert.StartsWith("PADIS下发数据批量交换【我省流入到外省的流出人口】\r\n管理类型(MANAGERTYPE):修改前的值(010001)修改后的值(010002)", change);
                 Assert.Contains("人员工作单位(WISFIELD1a3):修改前的值(工厂)修改后的值(新工作单位 )", change);
+                Assert.DoesNotContain("(WISFIELD103)", change);   // unchanged addresses are not logged
+                Assert.DoesNotContain("(WISFIELD105)", change);
                 // confirmed, the person is an outflow person now
                 Assert.Contains("人员类型：【流出人口】", Open("2", guid).Text);
             });
@@ -329,7 +331,7 @@ namespace WIS.Tests
                 Set(f, "WISFIELD131", "2015-05-01");
                 Assert.Equal(new[] { "提示|信息修改成功！" }, Ui.Answer(() => Ui.Call(f, "Frm_Wistable1_OnLine_Edit_KeyDown", f, new KeyEventArgs(Keys.Alt | Keys.S))));
                 DataRow p = Stored(guid);
-                Assert.Equal("刘洋|450102001001003|000421", p["WISFIELD161"] + "|" + p["WISFIELD106"] + "|" + p["WISFIELD116"]);
+                Assert.Equal("刘洋|450102001001003|000421|户籍地址|" + Here, p["WISFIELD161"] + "|" + p["WISFIELD106"] + "|" + p["WISFIELD116"] + "|" + p["WISFIELD165"] + "|" + p["WISFIELD166"]);
             });
         }
 
@@ -350,7 +352,7 @@ namespace WIS.Tests
                 };
                 Assert.Empty(leave("360102198707070018", null));
                 Assert.Equal("1987-07-07|00011", F<LblTextDateEx>(f, "WISFIELD112").getMyValue() + "|" + F<LblComboBox>(f, "WISField1A1").getMyValue());
-                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave(Tl.tranCardNo(Id), null));
+                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave(Tl.tranCardNo(Id) + " ", null));
                 Assert.Equal("1992-01-01|00012", F<LblTextDateEx>(f, "WISFIELD112").getMyValue() + "|" + F<LblComboBox>(f, "WISField1A1").getMyValue());
                 Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102199201010023", null));
                 Assert.Same(F<LblText>(f, "WISFIELD111"), f.ActiveControl);
@@ -360,6 +362,11 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "信息提示|该对象尚未入户！新建户还是选择户？\n点击[是]新建户信息，[否]则选择户入户！", "选择户|", "提示|该人员尚未入户，请选择入户！" },
                     Click(f, "BTN_CANCEL", DialogResult.No, DialogResult.Cancel));
                 f.Close();
+                Assert.True(f.Visible);
+                // so may it when the household service fails
+                Action mend = null;
+                Assert.Equal(2, Click(f, "BTN_CANCEL", (Func<Form, DialogResult>)(d => { mend = Ui.BreakStore(); return DialogResult.Yes; })).Count);
+                mend();
                 Assert.True(f.Visible);
                 Assert.Equal(new[] { "信息提示|该对象尚未入户！新建户还是选择户？\n点击[是]新建户信息，[否]则选择户入户！", "新建户提示|入户成功" },
                     Click(f, "BTN_CANCEL", DialogResult.Yes, DialogResult.OK));

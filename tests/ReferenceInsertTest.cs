@@ -85,11 +85,12 @@ namespace WIS.Tests
 
         static DataRow Person(string id) { return People().Single(r => (string)r["WISFIELD111"] == id); }
 
-        /// <summary>A person referenced elsewhere straight through the PADIS client.</summary>
-        static void AddElsewhere(string id, string unit)
+        /// <summary>A person referenced elsewhere (or out) straight through the PADIS client.</summary>
+        static void AddElsewhere(string id, string unit, bool outflow = false, params string[] more)
         {
             var v = new Dictionary<string, string> { { "wisfield101", "别处人" }, { "wisfield111", id }, { "wisfield1f3", "007810" }, { "wisfield104", unit }, { "wisfield106", "440103001001001" } };
-            MethodInfo m = typeof(PADISDATA_WSSoapClient).GetMethod("Reference_FolwIn_Wistable1");
+            for (int i = 0; i < more.Length; i += 2) v[more[i]] = more[i + 1];
+            MethodInfo m = typeof(PADISDATA_WSSoapClient).GetMethod(outflow ? "Reference_FolwOut_Wistable1" : "Reference_FolwIn_Wistable1");
             m.Invoke(new PADISDATA_WSSoapClient(), m.GetParameters().Select(p => { string s; return (object)(v.TryGetValue(p.Name, out s) ? s : ""); }).ToArray());
         }
 
@@ -261,6 +262,18 @@ namespace WIS.Tests
                 Assert.Equal("信息录入成功！", Save(g, DialogResult.No, DialogResult.OK)[1]);
                 Assert.Equal(hu, Person(id2)["HJDPERSONID"]);
                 Assert.Equal(1, Ui.Store().Tables["WISTABLEHU"].Rows.Count);
+
+                // with two heads already there is no third; a failing household service stops the save
+                AddElsewhere(Tl.tranCardNo("450102870202013"), Group, true, "wisfield1a2", "00022", "hjdpersonid", hu);
+                var k = Open("2");
+                k.strHuid = hu;
+                Fill(k, "王芳", Tl.tranCardNo("450102850101004"));
+                Choose(k, "button1", Group);
+                Assert.Equal("该户已存在户主，请更改与户主关系！", Save(k, DialogResult.No)[1]);
+                Action mend = null;
+                Assert.Equal(2, Save(k, (Func<Form, DialogResult>)(d => { mend = Ui.BreakStore(); return DialogResult.Yes; })).Count);
+                mend();
+                Assert.Equal(3, People().Length);
             });
         }
 
@@ -331,7 +344,10 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "没有查到符合条件的人员信息！" }, Lookup(f));
                 Assert.Equal("", Get(f, "WISFIELD101"));
                 Set(f, "WISFIELD111", "430104880512002");
+                int writer = 0;   // the fields are written on the form's own thread
+                F<TextBox>(F<LblText>(f, "WISFIELD101"), "textBox1").TextChanged += (s, e) => writer = System.Threading.Thread.CurrentThread.ManagedThreadId;
                 Assert.Empty(Lookup(f));
+                Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, writer);
                 Assert.Equal(new[] { "430104198805120024", "李秀英", "1988-05-12", "00091", "湖南省长沙市岳麓区望月湖街道12号", "000421", "000370", "000210" },
                     new[] { "WISFIELD111", "WISFIELD101", "WISFIELD112", "WISFIELD113", "WISFIELD105", "WISFIELD116", "WISFIELD114", "WISField1A2" }.Select(c => Get(f, c)));
                 Assert.False(F<Control>(f, "WISFIELD101").Enabled || F<Control>(f, "WISField1F3").Enabled);
@@ -355,7 +371,7 @@ namespace WIS.Tests
                 Control name = F<TextBox>(F<LblText>(f, "WISFIELD101"), "textBox1");
                 Assert.Empty(leave(Tl.tranCardNo("450102870202011"), name));
                 Assert.Equal(new[] { "1987-02-02", "00011" }, new[] { Get(f, "WISFIELD112"), Get(f, "WISField1A1") });
-                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave("450102850101002", name));
+                Assert.Equal(new[] { "提示|该身份证号码为15位，系统自动匹配的出生日期以‘19’开头,若不符合，请手动修改！" }, leave(" 450102850101002", name));
                 Assert.Equal(new[] { "1985-01-01", "00012" }, new[] { Get(f, "WISFIELD112"), Get(f, "WISField1A1") });
                 Assert.Equal(new[] { "提示|证件号码输入错误！请重新输入！" }, leave("450102851301002", name));
                 Assert.Same(F<LblText>(f, "WISFIELD111"), f.ActiveControl);

@@ -55,7 +55,10 @@ namespace WIS.Tests
                     finally
                     {
                         foreach (Form f in new List<Form>(OpenForms())) f.Dispose();
-                        File.Delete(Environment.GetEnvironmentVariable("WIS_DATA"));
+                        string data = Environment.GetEnvironmentVariable("WIS_DATA");
+                        if (Directory.Exists(data)) Directory.Delete(data);   // left by BreakStore
+                        File.Delete(data);
+                        File.Delete(data + ".bak");
                         done.Set();
                     }
                 });
@@ -130,6 +133,16 @@ namespace WIS.Tests
             MethodInfo m = form.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
             try { return m.Invoke(form, args); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
+        }
+
+        /// <summary>Makes the store fail as a server that cannot be reached does (a folder stands in
+        /// place of its file) until the returned action puts it back.</summary>
+        public static Action BreakStore()
+        {
+            string f = Environment.GetEnvironmentVariable("WIS_DATA");
+            File.Move(f, f + ".bak");
+            Directory.CreateDirectory(f);
+            return () => { Directory.Delete(f); File.Move(f + ".bak", f); };
         }
 
         /// <summary>The store as saved now.</summary>

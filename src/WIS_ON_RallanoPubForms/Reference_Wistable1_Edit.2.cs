@@ -263,9 +263,9 @@ namespace WIS_ON_PadisPubForms
                 WISField174.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField114"].ToString().Trim());
                 WISFIELD176.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField116"].ToString().Trim());
                 WISFIELD194.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField118"].ToString().Trim());
-                // The spouse address name is filled, but the address code field _wisfield166 is
-                // not set from this result.
+                // The spouse address name is filled, and its code goes into _wisfield166.
                 WISField165.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField105"].ToString().Trim());
+                _wisfield166 = f.dsPerson.Tables[0].Rows[0]["WISField106"].ToString().Trim();
                 WISField1F4.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField1F3"].ToString().Trim());
                 WISFIELD1A8.setMyValue(f.dsPerson.Tables[0].Rows[0]["WISField1A3"].ToString().Trim());
             }
@@ -342,6 +342,12 @@ namespace WIS_ON_PadisPubForms
         //对接人员信息
         private void Getgongxin(object sender, DoWorkEventArgs e)
         {
+            // The lookup reads the form and opens a dialog, so a worker hands it to the UI thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new DoWorkEventHandler(Getgongxin), sender, e);
+                return;
+            }
             try
             {
                 string strUid = this.WISFIELD111.getMyValue().Trim();
