@@ -327,12 +327,14 @@ namespace WIS_ON_PadisPubForms
                 // column index.
                 setothergrid();
                 // With no subject, the first tab is marked as already loaded so that selecting it
-                // does not query an empty personid.
+                // does not query an empty personid. With one, the first tab is already selected,
+                // so no SelectedIndexChanged comes: its pregnancy history is loaded here.
                 if ((personid == null) || (personid == ""))
                 {
                     tabControl1.SelectedIndex = 0;
                     tphy = true;
                 }
+                else tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
             }
             catch
             {
@@ -493,16 +495,16 @@ namespace WIS_ON_PadisPubForms
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 color = frm.color;
-                personid = frm.sGuid;
                 tepy = frm.type;
                 try
                 {
                     // Only the first 9 characters of the logged-in address code are sent to scope
                     // the lookup. Row 0 is read without a count check, so an empty result throws
-                    // into the catch below.
-                    DataSet ds = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByInfoID(personid, WIS_PUB_ConsumeClass.Const.AddressCode.Substring(0, 9), WIS_PUB_ConsumeClass.Const.userID)));
+                    // into the catch below, and the woman shown before stays the one saved for.
+                    DataSet ds = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByInfoID(frm.sGuid, WIS_PUB_ConsumeClass.Const.AddressCode.Substring(0, 9), WIS_PUB_ConsumeClass.Const.userID)));
                     WISFIELD101.setMyValue(WIS_PUB_Class.Tl.fld2str(ds.Tables[0].Rows[0]["WISFIELD101"]));
                     WISFIELD112.setMyValue(WIS_PUB_Class.Tl.fld2str(ds.Tables[0].Rows[0]["WISFIELD112"]));
+                    personid = frm.sGuid;
                     Wistable1sbdw = WIS_PUB_Class.Tl.fld2str(ds.Tables[0].Rows[0]["wisfieldsbdw"]);
                     ManagerType = WIS_PUB_Class.Tl.fld2str(ds.Tables[0].Rows[0]["MANAGERTYPE"]);
                     wisfield111 = WIS_PUB_Class.Tl.fld2str(ds.Tables[0].Rows[0]["wisfield111"]);
@@ -541,13 +543,15 @@ namespace WIS_ON_PadisPubForms
                     {
                         WISFieldHJDW = _WISField106.Trim().Substring(0, 15);
                     }
-                    // Only the pregnancy-history tab is refreshed here. The other tabs keep their
-                    // lazy-load flags, so data already loaded for a previously chosen woman is not
-                    // reloaded.
+                    // The pregnancy history is refreshed here. The other tabs lose their lazy-load
+                    // flags, so each loads again for the chosen woman; the tab shown loads now.
                     if (personid != "")
                     {
                         //显示数据
                         Bind();
+                        tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certificaction = false;
+                        tphy = true;
+                        tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
                     }
                 }
                 catch (Exception ex)

@@ -201,17 +201,41 @@ namespace WIS.Tests
         {
             Ui.Run(() =>
             {
-                Seed(ds => Row(ds, "WISTABLE2", "GUID,PERSONID,WISFIELD2A1,WISFIELD201,WISFIELDSBDW", "1", "b-1", "1", "20200101", "450102001001002"));
+                Seed(ds =>
+                {
+                    Row(ds, "WISTABLE2", "GUID,PERSONID,WISFIELD2A1,WISFIELD201,WISFIELDSBDW", "0", "a-1", "3", "20190101", "450102001001001");
+                    Row(ds, "WISTABLE2", "GUID,PERSONID,WISFIELD2A1,WISFIELD201,WISFIELDSBDW", "1", "b-1", "1", "20200101", "450102001001002");
+                    Row(ds, "WISTABLE4", "GUID,PERSONID,WISFIELD401", "1", "a-1", "20190301");
+                });
                 Reference_Wistable2_Insert f = (Reference_Wistable2_Insert)Open("wistable2", "1", "a-1");
+                // the opener's woman: her pregnancies show at once, her contraceptions on their tab
+                FlexCell.Grid g = Grid(f, "dgwistable2");
+                Assert.Equal(new[] { "2", "3" }, new[] { g.Rows.ToString(), g.Cell(1, 2).Text });
+                Ui.Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal(2, Grid(f, "dgwistable4").Rows);
+                // the chosen woman is no longer in the base records: the form stays with the woman shown
+                DataSet before = Ui.Store();
+                Func<Form, DialogResult> gone = d =>
+                {
+                    DialogResult picked = Pick("王芳", "b-1")(d);
+                    DataSet s = Ui.Store();
+                    s.Tables["WISTABLE1"].Select("GUID = 'b-1'")[0].Delete();
+                    s.WriteXml(Environment.GetEnvironmentVariable("WIS_DATA"), XmlWriteMode.WriteSchema);
+                    return picked;
+                };
+                Assert.Equal("提示|远程服务器无法处理请求！请检查网络环境是否畅通！", Click(f, "button1", gone)[1]);
+                Assert.Equal(new[] { "a-1", "李梅" }, new[] { f.personid, Get(f, "WISFIELD101") });
+                before.WriteXml(Environment.GetEnvironmentVariable("WIS_DATA"), XmlWriteMode.WriteSchema);
                 List<string> seen = Click(f, "button1", Pick("王芳", "b-1"));
                 Assert.Equal("人员检索【育龄妇女】|", seen[0]);
                 Assert.Equal(new[] { "b-1", "王芳", "1988-06-20" }, new[] { f.personid, Get(f, "WISFIELD101"), Get(f, "WISFIELD112") });
-                FlexCell.Grid g = Grid(f, "dgwistable2");
                 Assert.Equal(new[] { 2, 1 }, new[] { g.Rows, int.Parse(g.Cell(1, 2).Text) });
+                // the tab shown follows the chosen woman, who has no contraception
+                Assert.Equal(1, Grid(f, "dgwistable4").Rows);
                 Set(f, "WISFIELD2A1", "2");
                 Set(f, "WISFIELD201", Ago(20));
                 Click(f, "BTN_SAVE");
-                DataRow r = Rows("WISTABLE2")[1];
+                DataRow r = Rows("WISTABLE2")[2];
                 Assert.Equal(new object[] { "b-1", "a-1", "450102001001001" }, new[] { r["PERSONID"], r["P_GUID"], r["WISFIELDXJDW"] });
             });
         }
