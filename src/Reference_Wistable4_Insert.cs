@@ -373,18 +373,17 @@ namespace WIS_ON_PadisPubForms
             if (p_reg.ShowDialog() == DialogResult.OK)
             {
                 color = p_reg.color;
-                personid = p_reg.sGuid;
                 type = p_reg.type;
 
                 try
                 {
                     // The query is scoped by the first four characters of the user's address code,
                     // so Const.AddressCode must hold at least four characters or Substring throws.
-                    DataSet ds = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByInfoID(personid, Const.AddressCode.Substring(0,4), Const.userID)));
-                    // When no row is found, the name and birth date keep their earlier values, but
-                    // personid already holds the new id.
+                    DataSet ds = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByInfoID(p_reg.sGuid, Const.AddressCode.Substring(0,4), Const.userID)));
+                    // When no row is found, the form keeps the person shown before, with her id.
                     if (ds.Tables[0].Rows.Count > 0)
                     {
+                        this.personid = p_reg.sGuid;
                         this.WISFIELD101.setMyValue(Tl.fld2str(ds.Tables[0].Rows[0]["WISFIELD101"]));
                         this.WISFIELD112.setMyValue(Tl.fld2str(ds.Tables[0].Rows[0]["WISFIELD112"]));
                         this.Wistable1sbdw = Tl.fld2str(ds.Tables[0].Rows[0]["wisfieldsbdw"]);
@@ -410,10 +409,12 @@ namespace WIS_ON_PadisPubForms
                         else if (Tl.fld2str(ds.Tables[0].Rows[0]["WISField106"]).Trim().Length == 15) { WISFieldHJDW = Tl.fld2str(ds.Tables[0].Rows[0]["WISField106"]).Trim().Substring(0, 15); }
                 }
 
-                // Only the contraception history is loaded right away; the other tabs load when
-                // they are first selected.
+                // Every tab loads again for the person: the tab shown and the contraception
+                // history right away, the others when they are next selected.
                 if (personid != "")
                 {
+                    expecting = birth = contraceptive = szjk = foster = moverhistory = relationship = message = ShengYu = M_certification = O_certificaction = false;
+                    setsubclass();
                     Bind();//查询完唯一标识码后绑定数据 查询部分业务信息链接
                 }
                 }

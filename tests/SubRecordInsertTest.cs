@@ -347,6 +347,9 @@ namespace WIS.Tests
                 Set(f, "WISFIELD401", Ago(30));
                 Assert.Equal(new[] { "避孕信息新增提示|信息录入成功！" }, Click(f, "BTN_SAVE"));
                 Assert.Equal("避孕信息新增提示|信息录入成功！【注意：该对象存在未关闭的避孕信息！】", Click(f, "BTN_SAVE")[0]);
+                // another person picked: the tab shown and the contraceptions are hers (none yet)
+                Click(f, "button1", Pick("王芳", "b-1"));
+                Assert.Equal(new[] { "王芳", "1", "1" }, new[] { Get(f, "WISFIELD101"), Grid(f, "dgtblmovehistory").Rows.ToString(), g.Rows.ToString() });
                 Form o = Open("wistable4", "2", "b-1");
                 Set(o, "WISFIELD401", Ago(30));
                 Click(o, "BTN_SAVE");
