@@ -1243,11 +1243,13 @@ namespace WIS_ON_PadisPubForms
                         _wisfieldhjdw = Tl.fld2str(ds.Tables[0].Rows[0]["WISField106"]).Trim().Substring(0, 15);
                     }
 
-                    // Binds only the reproductive health grid; the other tabs load when they are
-                    // opened.
+                    // Every tab loads again for the chosen woman: the reproductive health grid and
+                    // the tab shown right away, the others when they are next opened.
                     if (_personid != "")
                     {
+                        tphy = tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certificaction = false;
                         Bind();
+                        tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
                     }
 
                 }

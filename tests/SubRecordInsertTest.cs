@@ -459,8 +459,12 @@ namespace WIS.Tests
                 });
                 Form f = Open("wistable5", "1", "a-1");
                 Assert.Equal("李梅", Get(f, "WISFIELD101"));
+                Ui.Field<TabControl>(f, "tabControl1").SelectedIndex = 2;
+                Assert.Equal(1, Grid(f, "dgwistable4").Rows);
                 Click(f, "button1", Pick("王芳", "b-1"));
                 Assert.Equal("王芳", Get(f, "WISFIELD101"));
+                // the tab shown follows the picked woman
+                Assert.Equal(2, Grid(f, "dgwistable4").Rows);
                 Set(f, "WISFIELD511", Ago(0));
                 Set(f, "WISField5A8", "乡镇卫生院");
                 Assert.Equal(new[] { "生殖健康信息新增提示|信息录入成功！" }, Click(f, "BTN_SAVE"));
