@@ -139,12 +139,14 @@ namespace WIS_ON_PadisPubForms
             this.packetData();
             this.setothergrid();
             // With no mother id, the birth-history tab is shown and marked as loaded so that no
-            // query runs for it.
+            // query runs for it. With one, the first tab stays selected without a change event,
+            // so its pregnancy history is loaded here.
             if (personid == null || personid == "")
             {
                 tabControl1.SelectedIndex = 1;
                 birth = true;
             }
+            else setsubclass();
             button1.Select();
         }
 
@@ -267,7 +269,7 @@ namespace WIS_ON_PadisPubForms
                     // check, so the query must return her record.
                     DataSet dsper = WIS_PUB_Class.DataFormatter.RetrieveDataSet(WIS_PUB_Class.KCDataFormatter.Decompress(
                         this.wis1.queryByInfoID(personid, WIS_PUB_ConsumeClass.Const.AddressCode.Substring(0, 9), WIS_PUB_ConsumeClass.Const.userID)));
-                    if (_hjdpersonid == null )
+                    if (dsper.Tables[0].Rows[0]["hjdpersonid"].ToString().Trim().Length == 0)
                     {
                         alert_2 = "该育妇未入户，是否将该子女添加到户成员？\n如添加则该户成员信息也将是未入户信息！建议先对育妇入户后再新增其生养信息！";
                     }

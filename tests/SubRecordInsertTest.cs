@@ -245,7 +245,11 @@ namespace WIS.Tests
         {
             Ui.Run(() =>
             {
-                Seed(ds => Row(ds, "WISTABLE3", "GUID,PERSONID,WISFIELD301,WISFIELD311", "1", "b-1", "王小明", "20150309"));
+                Seed(ds =>
+                {
+                    Row(ds, "WISTABLE3", "GUID,PERSONID,WISFIELD301,WISFIELD311", "1", "b-1", "王小明", "20150309");
+                    Row(ds, "WISTABLE1", P, "d-1", "010001", "2", "赵兰", "00012", "00022", "440103199101010020", "19910101", "440103001001001", "450102001001002", "00031", "", "", "450102001001002");
+                });
                 Form f = Open("wistable3", "2", "b-1");
                 Assert.Equal("王芳", Get(f, "WISFIELD101"));
                 Set(f, "WISFIELD301", "王小红");
@@ -265,6 +269,12 @@ namespace WIS.Tests
                 Assert.Equal(new[] { "生养信息新增提示|信息录入成功！" }, Click(i, "BTN_SAVE"));
                 DataRow a = Assert.Single(Rows("WISTABLE3"), x => (string)x["PERSONID"] == "a-1");
                 Assert.Equal(new object[] { "1", "1", "00011" }, new[] { a["WISFIELD302"], a["FLAG"], a["WISFIELD304"] });
+                // outflow for a mother in no household: the question warns of it
+                Form n = Open("wistable3", "2", "d-1");
+                Set(n, "WISFIELD301", "赵小红");
+                Set(n, "WISFIELD311", Ago(5));
+                Assert.Equal("信息提示|该育妇未入户，是否将该子女添加到户成员？\n如添加则该户成员信息也将是未入户信息！建议先对育妇入户后再新增其生养信息！",
+                    Click(n, "BTN_SAVE", DialogResult.Cancel, DialogResult.OK)[0]);
             });
         }
 
@@ -308,8 +318,11 @@ namespace WIS.Tests
                 {
                     Row(ds, "WISTABLE58", "GUID,PERSONID,WISFIELD58A1,WISFIELDSTATE", "1", "b-1", "SY2015001", "1");
                     Row(ds, "TBLMOVEHISTORY", "GUID,PERSONID,FLAG,WISFIELD104", "1", "b-1", "G", "440103001001001");
+                    Row(ds, "WISTABLE2", "GUID,PERSONID,WISFIELD2A1,WISFIELD201,WISFIELD204", "1", "b-1", "1", "20140101", "20141001");
                 });
                 Reference_Wistable3_Insert f = (Reference_Wistable3_Insert)Open("wistable3", "2", "b-1");
+                // the first tab shows the mother's pregnancies at once
+                Assert.Equal(2, Grid(f, "dgwistable2").Rows);
                 Ui.Field<TabControl>(f, "tabControl1").SelectedIndex = 5;
                 Assert.Equal(2, Grid(f, "dgtblmovehistory").Rows);
                 Assert.Equal("提示|选择的户成员信息有误，请重新选择！\n【提示：不能选择育龄妇女对象本人】", Click(f, "button2", Pick(null, "b-1"), DialogResult.OK)[1]);
