@@ -1358,7 +1358,7 @@ namespace WIS_ON_PadisPubForms
             for (int i = 0; i < dstblre.Tables[0].Rows.Count; i++)
             {
                 dgtblrelationship.Cell(i + 1, 0).Text = (i + 1).ToString();
-                dgtblrelationship.Cell(i + 1, 1).Text = SubsManager.getAddressName(Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]));
+                dgtblrelationship.Cell(i + 1, 1).Text = Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]);
                 //1受理，2不受理的判断
                 string strFlag = null;
                 String strFlagValue = Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);

@@ -1120,7 +1120,7 @@ namespace WIS_ON_PadisPubForms
                 // Column 0 gets an explicit running number, because this grid does not turn on
                 // DisplayRowNumber.
                 dgtblrelationship.Cell(i + 1, 0).Text = (i + 1).ToString();
-                dgtblrelationship.Cell(i + 1, 1).Text = WIS_PUB_ConsumeClass.SubsManager.getAddressName(WIS_PUB_Class.Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]));
+                dgtblrelationship.Cell(i + 1, 1).Text = WIS_PUB_Class.Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]);
                 string flagDesc = null;
                 string flag = WIS_PUB_Class.Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);
                 // An empty flag means pending, "1" means accepted, and "2" means refused. Any

@@ -1216,9 +1216,7 @@ namespace WIS_ON_PadisPubForms
             for (int i = 0; i < dstblre.Tables[0].Rows.Count; i++)
             {
                 this.dgtblrelationship.Cell(1 + i, 0).Text = (i + 1).ToString();
-                // The hidden column 1 receives the GUID passed through getAddressName, unlike the
-                // other grids.
-                this.dgtblrelationship.Cell(1 + i, 1).Text = SubsManager.getAddressName(Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]));
+                this.dgtblrelationship.Cell(1 + i, 1).Text = Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]);
 
                 string flag = null;
                 string s = Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);

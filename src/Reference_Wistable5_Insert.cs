@@ -2043,7 +2043,7 @@ namespace WIS_ON_PadisPubForms
             for (int i = 0; i < dstblre.Tables[0].Rows.Count; i++)
             {
                 this.dgtblrelationship.Cell(i + 1, 0).Text = (i + 1).ToString();
-                this.dgtblrelationship.Cell(i + 1, 1).Text = SubsManager.getAddressName(Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]));
+                this.dgtblrelationship.Cell(i + 1, 1).Text = Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]);
                 string flgstr = null;
                 string flag = Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);
                 // An empty flag means waiting, "1" accepted and "2" rejected; any other flag
