@@ -596,15 +596,15 @@ namespace WIS_ON_PadisPubForms
 
 
         /// <summary>
-        /// Enter moves focus to the next control instead of triggering a default button. A control
+        /// Enter moves focus to the next control, except on a button, which Enter presses. A control
         /// whose Tag is "Self-KeyPress" opts out so it can handle keys itself.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (this.ActiveControl != null && this.ActiveControl.Tag != null && this.ActiveControl.Tag.ToString() == "Self-KeyPress") return false;
-            // The Button test on the left can never be true, so only Return reaches the inner
-            // branch; all other keys fall through to the base handler.
-            if ((this.ActiveControl is Button) && !(this.ActiveControl is Button) || keyData == (Keys.Return))
+            // Only Return off a button reaches the inner branch; all other keys fall through to the
+            // base handler.
+            if (!(this.ActiveControl is Button) && keyData == (Keys.Return))
             {
                 if (keyData == (Keys.Return))
                 {

@@ -1598,10 +1598,10 @@ namespace WIS_ON_PadisPubForms
             // Controls tagged "Self-KeyPress" handle their own keys, so the form passes nothing on
             // for them.
             if (this.ActiveControl != null && this.ActiveControl.Tag != null && this.ActiveControl.Tag.ToString() == "Self-KeyPress") return false;
-            if ((this.ActiveControl is Button) && !(this.ActiveControl is Button) || keyData == Keys.Enter)
+            if (!(this.ActiveControl is Button) && keyData == Keys.Enter)
             {
-                // Enter moves focus to the next field as Tab would, instead of pressing a default
-                // button.
+                // Enter off a button moves focus to the next field as Tab would; on a button it
+                // goes to the base handler and presses the button.
                 if (keyData == Keys.Enter) { this.ProcessTabKey(true); return true; }
                 else
                 {

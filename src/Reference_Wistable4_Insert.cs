@@ -455,17 +455,17 @@ namespace WIS_ON_PadisPubForms
 
         #region 回车键响应为TAB
         /// <summary>
-        /// Makes Enter act like Tab. Controls whose Tag is "Self-KeyPress" get Enter themselves and
-        /// are not touched.
+        /// Makes Enter act like Tab, except on a button. Controls whose Tag is "Self-KeyPress" get
+        /// Enter themselves and are not touched.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (ActiveControl != null && ActiveControl.Tag != null && ActiveControl.Tag.ToString() == "Self-KeyPress")
                 return (false);
 
-            // The first operand can never be true (a control cannot both be and not be a Button),
-            // so only Enter enters this block and the else branch never runs.
-            if (ActiveControl is Button && !(ActiveControl is Button) || keyData == Keys.Return)
+            // Only Enter on a control other than a button enters this block, so the else branch
+            // never runs; on a button Enter goes to the base handler and presses it.
+            if (!(ActiveControl is Button) && keyData == Keys.Return)
             {
                 // 如果按下的是Enter键,产生与Tab键相同的动作
                 if (keyData == Keys.Return)
