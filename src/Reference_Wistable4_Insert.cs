@@ -246,8 +246,8 @@ namespace WIS_ON_PadisPubForms
                 if (personid != "" && personid != null)
                 {
                     tabControl1.SelectedIndex = 2;
-                    // The flag is set here so that a later Bind call does not fetch the
-                    // contraception history again.
+                    // The change of tab has just loaded the contraception history; the flag keeps
+                    // later tab switches from fetching it again.
                     contraceptive = true;
                 }
                 // Focus goes to the pick button so Enter starts the person lookup.
