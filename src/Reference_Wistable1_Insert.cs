@@ -2514,13 +2514,13 @@ namespace WIS_ON_PadisPubForms
             // leaves Enter and the arrows untouched for it, so the Enter-to-Tab rewrite below does
             // not apply to that control.
             if (this.ActiveControl != null && this.ActiveControl.Tag != null && this.ActiveControl.Tag.ToString() == "Self-KeyPress") return false;
-            if ((this.ActiveControl is Button && !(this.ActiveControl is Button)) || (keyData == Keys.Return))
+            if (!(this.ActiveControl is Button) && (keyData == Keys.Return))
             {
                 if (keyData == Keys.Return)
                 {
-                    // Enter moves focus as the Tab key does, to the
-                    // next field in tab order instead of triggering a default button, and the key
-                    // is reported as handled.
+                    // Enter off a button moves focus as the Tab key does, to the next field in
+                    // tab order, and the key is reported as handled; on a button it goes to the
+                    // base handler and presses the button.
                     this.ProcessTabKey(true);
                     return true;
                 }
