@@ -1624,9 +1624,10 @@ namespace WIS_ON_PadisPubForms
 
 
         /// <summary>
-        /// Each tab's history is fetched once, on first view, and its flag records that. A failure
-        /// thrown here clears the flag so the next visit tries again. Tab indexes follow the order
-        /// the pages were added in the designer.
+        /// Each tab's history is fetched once, on first view, and its flag records that its data
+        /// came back. A failure, whether shown by the Bind method or thrown here, leaves the flag
+        /// clear so the next visit tries again. Tab indexes follow the order the pages were added
+        /// in the designer.
         /// </summary>
         private void setsubclass()
         {
@@ -1639,7 +1640,7 @@ namespace WIS_ON_PadisPubForms
 
                         // Tab 0 is pregnancy history, which shares the expecting flag with Bind.
                         BindWistable2();
-                        expecting = true;
+                        expecting = ds2 != null;
                     }
                 }
                 catch
@@ -1656,7 +1657,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindWistable3();
-                        birth = true;
+                        birth = ds3 != null;
                     }
                     catch
                     {
@@ -1674,7 +1675,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindWistable4();
-                        contraceptive = true;
+                        contraceptive = ds4 != null;
 
                     }
                     catch
@@ -1692,7 +1693,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindWistable5();
-                        szjk = true;
+                        szjk = ds5 != null;
 
                     }
                     catch
@@ -1710,7 +1711,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindWistable55();
-                        foster = true;
+                        foster = ds55 != null;
 
                     }
                     catch
@@ -1728,7 +1729,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         Bindmoverhistory();
-                        this.moverhistory = true;
+                        this.moverhistory = dstbl != null;
 
                     }
                     catch
@@ -1747,7 +1748,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindRelactionshipMove();
-                        this.relationship = true;
+                        this.relationship = dstblre != null;
 
                     }
                     catch
@@ -1766,7 +1767,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindMessage();
-                        this.message = true;
+                        this.message = dstblmessage != null;
 
                     }
                     catch
@@ -1784,7 +1785,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindShengYu();
-                        this.ShengYu = true;
+                        this.ShengYu = dsShengYu != null;
                     }
                     catch
                     {
@@ -1801,7 +1802,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindM_certification();
-                        this.M_certification = true;
+                        this.M_certification = dsM_certification != null;
                     }
                     catch
                     {
@@ -1818,7 +1819,7 @@ namespace WIS_ON_PadisPubForms
                     try
                     {
                         BindO_certification();
-                        this.O_certificaction = true;
+                        this.O_certificaction = dsO_certification != null;
                     }
                     catch
                     {
