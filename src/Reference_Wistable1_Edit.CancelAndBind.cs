@@ -127,33 +127,33 @@ namespace WIS_ON_PadisPubForms
                         if (MessageBox.Show("该对象尚未入户！新建户还是选择户？\n点击[是]新建户信息，[否]则选择户入户！", "信息提示",
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            string sss = sAddHuInfo();
+                            string newHuid = sAddHuInfo();
                             // The reply is checked in the order empty, "0", "5", then the "Z"
                             // prefix. Each of these stops the cancel and keeps the form open; an
                             // empty reply means sAddHuInfo has already shown its exception.
-                            if (sss.Trim() == "")
+                            if (newHuid.Trim() == "")
                             {
                                 return;
                             }
-                            if (sss.Trim() == "0")
+                            if (newHuid.Trim() == "0")
                             {
                                 MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
                                 return;
                             }
-                            if (sss.Trim() == "5")
+                            if (newHuid.Trim() == "5")
                             {
                                 MessageBox.Show("没有权限进行该项操作！", "新建户提示");
                                 return;
                             }
-                            if (sss.Trim().StartsWith("Z"))
+                            if (newHuid.Trim().StartsWith("Z"))
                             {
-                                MessageBox.Show("远程服务器在新建户中出现错误！(错误代码：" + sss + ")", "新建户提示");
+                                MessageBox.Show("远程服务器在新建户中出现错误！(错误代码：" + newHuid + ")", "新建户提示");
                                 return;
                             }
                             // Any other reply is taken as the new household id. It is stored both
                             // as _strHuid and as _hjdpersonid, and the latter is what gets sent to
                             // the person service.
-                            _strHuid = sss;
+                            _strHuid = newHuid;
                             _hjdpersonid = _strHuid;
                             try
                             {
@@ -162,17 +162,17 @@ namespace WIS_ON_PadisPubForms
                                 // failure, and "5" means no permission. Unlike the creation step,
                                 // a failure here only shows a message, and the form still reaches
                                 // Close at the end of this method.
-                                string qqq = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
+                                string linkResult = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
                                     _wisfield101, _wisfield111, _wisfield106, _wisfield104, Const.userID, "");
-                                if (qqq == "0")
+                                if (linkResult == "0")
                                 {
                                     MessageBox.Show("入户失败！", "新建户提示");
                                 }
-                                else if (qqq.StartsWith("Z"))
+                                else if (linkResult.StartsWith("Z"))
                                 {
-                                    MessageBox.Show("入户失败！(错误代码：" + qqq + ")", "新建户提示");
+                                    MessageBox.Show("入户失败！(错误代码：" + linkResult + ")", "新建户提示");
                                 }
-                                else if (qqq == "5")
+                                else if (linkResult == "5")
                                 {
                                     MessageBox.Show("没有权限进行该项操作！", "新建户提示");
                                 }
@@ -208,17 +208,17 @@ namespace WIS_ON_PadisPubForms
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
-                                    string qqq = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
+                                    string linkResult = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
                                         _wisfield101, _wisfield111, _wisfield106, _wisfield104, Const.userID, "");
-                                    if (qqq == "0")
+                                    if (linkResult == "0")
                                     {
                                         MessageBox.Show("入户失败！", "选择户提示");
                                     }
-                                    else if (qqq.StartsWith("Z"))
+                                    else if (linkResult.StartsWith("Z"))
                                     {
-                                        MessageBox.Show("入户失败！(错误代码：" + qqq + ")", "选择户提示");
+                                        MessageBox.Show("入户失败！(错误代码：" + linkResult + ")", "选择户提示");
                                     }
-                                    else if (qqq == "5")
+                                    else if (linkResult == "5")
                                     {
                                         MessageBox.Show("没有权限进行该项操作！", "选择户提示");
                                     }
@@ -271,41 +271,41 @@ namespace WIS_ON_PadisPubForms
                         if (MessageBox.Show("该对象尚未入户！新建户还是选择户？\n点击[是]新建户信息，[否]则选择户入户！", "信息提示",
                                                 MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                         {
-                            string sss = sAddHuInfo();
-                            if (sss.Trim() == "")
+                            string newHuid = sAddHuInfo();
+                            if (newHuid.Trim() == "")
                             {
                                 return;
                             }
-                            if (sss.Trim() == "0")
+                            if (newHuid.Trim() == "0")
                             {
                                 MessageBox.Show("远程服务器在新建户中出现错误！", "新建户提示");
                                 return;
                             }
-                            if (sss.Trim() == "5")
+                            if (newHuid.Trim() == "5")
                             {
                                 MessageBox.Show("没有权限进行该项操作！", "新建户提示");
                                 return;
                             }
-                            if (sss.Trim().StartsWith("Z"))
+                            if (newHuid.Trim().StartsWith("Z"))
                             {
-                                MessageBox.Show("远程服务器在新建户中出现错误！(错误代码：" + sss + ")", "新建户提示");
+                                MessageBox.Show("远程服务器在新建户中出现错误！(错误代码：" + newHuid + ")", "新建户提示");
                                 return;
                             }
-                            _strHuid = sss;
+                            _strHuid = newHuid;
                             _hjdpersonid = _strHuid;
                             try
                             {
-                                string qqq = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
+                                string linkResult = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
                                     _wisfield101, _wisfield111, _wisfield106, _wisfield104, Const.userID, "");
-                                if (qqq == "0")
+                                if (linkResult == "0")
                                 {
                                     MessageBox.Show("入户失败！", "新建户提示");
                                 }
-                                else if (qqq.StartsWith("Z"))
+                                else if (linkResult.StartsWith("Z"))
                                 {
-                                    MessageBox.Show("入户失败！(错误代码：" + qqq + ")", "新建户提示");
+                                    MessageBox.Show("入户失败！(错误代码：" + linkResult + ")", "新建户提示");
                                 }
-                                else if (qqq == "5")
+                                else if (linkResult == "5")
                                 {
                                     MessageBox.Show("没有权限进行该项操作！", "新建户提示");
                                 }
@@ -338,17 +338,17 @@ namespace WIS_ON_PadisPubForms
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
-                                    string qqq = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
+                                    string linkResult = wis1.updatePersonHjdpersonid(_guid, _hjdpersonid, _wisfieldxgdw.Substring(0, 12),
                                         _wisfield101, _wisfield111, _wisfield106, _wisfield104, Const.userID, "");
-                                    if (qqq == "0")
+                                    if (linkResult == "0")
                                     {
                                         MessageBox.Show("入户失败！", "选择户提示");
                                     }
-                                    else if (qqq.StartsWith("Z"))
+                                    else if (linkResult.StartsWith("Z"))
                                     {
-                                        MessageBox.Show("入户失败！(错误代码：" + qqq + ")", "选择户提示");
+                                        MessageBox.Show("入户失败！(错误代码：" + linkResult + ")", "选择户提示");
                                     }
-                                    else if (qqq == "5")
+                                    else if (linkResult == "5")
                                     {
                                         MessageBox.Show("没有权限进行该项操作！", "选择户提示");
                                     }

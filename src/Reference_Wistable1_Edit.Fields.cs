@@ -234,7 +234,7 @@ namespace WIS_ON_PadisPubForms
 
 		private bool M_certification = false;	//未落地证件日志
 
-		private bool O_certificaction = false;	// 已落地证件日志
+		private bool O_certification = false;	// 已落地证件日志
 		
 		//网上报文状态
 		public string isOnline = "";

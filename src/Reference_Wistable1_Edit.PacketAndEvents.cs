@@ -625,16 +625,16 @@ namespace WIS_ON_PadisPubForms
             }
             if (tabControl1.SelectedTab.Name.Equals("tblO_certificate"))
             {
-                if (!O_certificaction)
+                if (!O_certification)
                 {
                     try
                     {
                         BindO_certification();
-                        O_certificaction = true;
+                        O_certification = true;
                     }
                     catch
                     {
-                        O_certificaction = false;
+                        O_certification = false;
                         System.Windows.Forms.MessageBox.Show("显示独生子女证信息出现错误！");
                         return;
                     }
@@ -783,10 +783,9 @@ namespace WIS_ON_PadisPubForms
         private void button7_Click(object sender, EventArgs e)
         {
             #region 编辑中带出
-            string resi = _strPersonType;
             // Out-migration may be registered only for person type "1" once a record ID exists.
             // For a new record with an empty _guid, the check is skipped.
-            if (resi != "1" && _guid.Length > 0)
+            if (_strPersonType != "1" && _guid.Length > 0)
             {
                 System.Windows.Forms.MessageBox.Show("只有常住人口才可以登记流出！", "提示");
                 return;

@@ -296,23 +296,19 @@ namespace WIS_ON_PadisPubForms
                 {
                     if (!WISField1A1.Enabled)
                     {
-                        string depoint = WISFIELD111.getMyValue().Trim();
-                        if (depoint.Length == 15)
+                        string idNumber = WISFIELD111.getMyValue().Trim();
+                        if (idNumber.Length == 15)
                         {
                             string td_string = WISFIELD111.getMyValue().Trim().Substring(12, 3);
-                            // The modulo result stored here is not read; the test on the next line
-                            // recomputes it.
-                            int td_int = int.Parse(td_string) % 2;
                             if (int.Parse(td_string) % 2 != 0)
                             {
                                 MessageBox.Show("请输入公民身份号码");
                                 return;
                             }
                         }
-                        else if (depoint.Length == 18)
+                        else if (idNumber.Length == 18)
                         {
-                            string tdd_string = depoint.Substring(14, 3);
-                            int tdd_int = int.Parse(tdd_string) % 2;
+                            string tdd_string = idNumber.Substring(14, 3);
                             if (int.Parse(tdd_string) % 2 != 0)
                             {
                                 MessageBox.Show("请输入公民身份号码");
@@ -401,9 +397,9 @@ namespace WIS_ON_PadisPubForms
                     WISField1F4.setMyValue(Tl.fld2str(ds.Tables[0].Rows[0]["WISField1F4"]));
                    // The reporting unit is shown by the name of its first 12 characters. A stored
                    // value shorter than 12 characters throws, and the error handler reports it.
-                   string aa=Tl.fld2str(ds.Tables[0].Rows[0]["WISFieldSBDW"]).Substring(0, 12);
-                   string bb = SubsManager.getAddressName(aa);
-                   WISFIELDSBDW.setMyValue(bb);
+                   string sbdwCode=Tl.fld2str(ds.Tables[0].Rows[0]["WISFieldSBDW"]).Substring(0, 12);
+                   string sbdwName = SubsManager.getAddressName(sbdwCode);
+                   WISFIELDSBDW.setMyValue(sbdwName);
                     // A record with no document type defaults to "007810", the type that turns on
                     // all the ID-number checks.
                     if (WISField1F3.getMyValue().Trim() == "") WISField1F3.setMyValue("007810");
@@ -560,8 +556,8 @@ namespace WIS_ON_PadisPubForms
                     // head status is cleared before stopping.
                     if (WISField1F3.getMyValue().Trim() != "007890")
                     {
-                        DataSet ldssss = DataFormatter.RetrieveDataSet(  KCDataFormatter.Decompress( padisonlie.queryByCertID(_wisfield111, Const.AddressCode.Substring(0, 9))));
-                        if (ldssss.Tables[0].Rows.Count > 0)
+                        DataSet dsExisting = DataFormatter.RetrieveDataSet(  KCDataFormatter.Decompress( padisonlie.queryByCertID(_wisfield111, Const.AddressCode.Substring(0, 9))));
+                        if (dsExisting.Tables[0].Rows.Count > 0)
                         {
                             _bIsHuZhu = false;
                             MessageBox.Show("该公民证件号码转换为15位或者18位后已存在，请重新输入公民证件号码！", "提示");
@@ -576,8 +572,8 @@ namespace WIS_ON_PadisPubForms
                     {
                         // All modes except online inflow search the main person table, and that
                         // search also passes the user ID.
-                        DataSet ldssss = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByCertID(_wisfield111, Const.AddressCode.Substring(0, 9) , Const.userID)));
-                        if (ldssss.Tables[0].Rows.Count > 0)
+                        DataSet dsExisting = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis1.queryByCertID(_wisfield111, Const.AddressCode.Substring(0, 9) , Const.userID)));
+                        if (dsExisting.Tables[0].Rows.Count > 0)
                         {
                             _bIsHuZhu = false;
                             MessageBox.Show("该公民证件号码转换为15位或者18位后已存在，请重新输入公民证件号码！", "提示");
@@ -921,14 +917,14 @@ namespace WIS_ON_PadisPubForms
                         // The reply must contain a returnState table with at least one row.
                         // Otherwise the indexers throw, and the outer catch reports it as a server
                         // problem.
-                        String sxx = dsx.Tables["returnState"].Rows[0]["returnCode"].ToString();
-                        String snx = dsx.Tables["returnState"].Rows[0]["returnMessage"].ToString();
+                        String strReturnCode = dsx.Tables["returnState"].Rows[0]["returnCode"].ToString();
+                        String strErrMessage = dsx.Tables["returnState"].Rows[0]["returnMessage"].ToString();
                         // Return codes "000" and "207" both count as accepted. Any other code
                         // stops the save before the feedback call, so feedback is only recorded
                         // for messages the remote side accepted.
-                        if (!(sxx.Equals("000") || sxx.Equals("207")))//信息接收失败
+                        if (!(strReturnCode.Equals("000") || strReturnCode.Equals("207")))//信息接收失败
                         {
-                            MessageBox.Show("报文发送失败," + snx);
+                            MessageBox.Show("报文发送失败," + strErrMessage);
                             return;
                         }
 
@@ -985,8 +981,8 @@ namespace WIS_ON_PadisPubForms
                         result = service.execute(baoWen);
                         DataSet dsx = Tl.CXmlToDataSet(result);
                         string strErrMessage = dsx.Tables["returnState"].Rows[0]["returnMessage"].ToString();
-                        String sxx = dsx.Tables["returnState"].Rows[0]["returnCode"].ToString();
-                        if (!(sxx.Equals("000") || sxx.Equals("207")))//信息接收失败
+                        String strReturnCode = dsx.Tables["returnState"].Rows[0]["returnCode"].ToString();
+                        if (!(strReturnCode.Equals("000") || strReturnCode.Equals("207")))//信息接收失败
                         {
                             MessageBox.Show("报文发送失败:" + strErrMessage + "\n\n请联系系统管理员！");
                             return;
@@ -2463,9 +2459,9 @@ namespace WIS_ON_PadisPubForms
             Bind();
             _wisfieldsbdw = this.SBDW;
             // The reporting unit must be at least 12 characters, or loading the form throws here.
-            string aa=_wisfieldsbdw.Substring(0, 12);
-            string bb = SubsManager.getAddressName(aa);
-            WISFIELDSBDW.setMyValue(bb);
+            string sbdwCode=_wisfieldsbdw.Substring(0, 12);
+            string sbdwName = SubsManager.getAddressName(sbdwCode);
+            WISFIELDSBDW.setMyValue(sbdwName);
             // SetLoad_Fore needs type to be set before the form is shown. An empty or unknown type
             // leaves every field uncoloured and editable.
             SetLoad_Fore(type);

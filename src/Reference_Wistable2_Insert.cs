@@ -86,7 +86,7 @@ namespace WIS_ON_PadisPubForms
         bool message = false;
         bool ShengYu = false;
         bool M_certification = false;
-        bool O_certificaction = false;    
+        bool O_certification = false;    
         /// <summary>
         /// Cached results of the last tab loads. Each is replaced whenever its tab reloads.
         /// </summary>
@@ -549,7 +549,7 @@ namespace WIS_ON_PadisPubForms
                     {
                         //显示数据
                         Bind();
-                        tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certificaction = false;
+                        tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certification = false;
                         tphy = true;
                         tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
                     }
@@ -1822,16 +1822,16 @@ namespace WIS_ON_PadisPubForms
 
             if (tabControl1.SelectedIndex == 10)
             {
-                if (!O_certificaction)
+                if (!O_certification)
                 {
                     try
                     {
                         BindO_certification();
-                        O_certificaction = true;
+                        O_certification = true;
                     }
                     catch
                     {
-                        O_certificaction = false;
+                        O_certification = false;
                         MessageBox.Show("显示独生子女证信息出现错误！");
                         return;
                     }

@@ -82,7 +82,7 @@ namespace WIS_ON_PadisPubForms
         bool message = false;
         bool ShengYu = false;
         bool M_certification = false;
-        bool O_certificaction = false;
+        bool O_certification = false;
         private string _wisfield1a2 = "";
         private string _hjdpersonid = string.Empty;
         private string _WISField104 = "";
@@ -1814,16 +1814,16 @@ namespace WIS_ON_PadisPubForms
             }
             if (tabControl1.SelectedIndex == 10)
             {
-                if (!this.O_certificaction)
+                if (!this.O_certification)
                 {
                     try
                     {
                         BindO_certification();
-                        this.O_certificaction = dsO_certification != null;
+                        this.O_certification = dsO_certification != null;
                     }
                     catch
                     {
-                        this.O_certificaction = false;
+                        this.O_certification = false;
                         MessageBox.Show("显示独生子女证信息出现错误！");
                         return;
                     }

@@ -65,7 +65,7 @@ namespace WIS_ON_PadisPubForms
         private bool message = false;//消息信息
         private bool ShengYu = false;//生育信息
         private bool M_certification = false;//婚育证
-        private bool O_certificaction = false;//独生子女证
+        private bool O_certification = false;//独生子女证
 
         public string p_wisfield106;
         public string p_wisfield104;
@@ -413,7 +413,7 @@ namespace WIS_ON_PadisPubForms
                 // history right away, the others when they are next selected.
                 if (personid != "")
                 {
-                    expecting = birth = contraceptive = szjk = foster = moverhistory = relationship = message = ShengYu = M_certification = O_certificaction = false;
+                    expecting = birth = contraceptive = szjk = foster = moverhistory = relationship = message = ShengYu = M_certification = O_certification = false;
                     setsubclass();
                     Bind();//查询完唯一标识码后绑定数据 查询部分业务信息链接
                 }
@@ -1606,14 +1606,14 @@ namespace WIS_ON_PadisPubForms
 
             if (tabControl1.SelectedTab.Name.Equals("tblO_certification"))//独生子女证
             {
-                if (!O_certificaction)
+                if (!O_certification)
                 {
                     try
                     {
                         BindO_certification();
-                        O_certificaction = true;
+                        O_certification = true;
                     }
-                    catch { O_certificaction = false; MessageBox.Show("显示独生子女证信息出现错误！"); return; }
+                    catch { O_certification = false; MessageBox.Show("显示独生子女证信息出现错误！"); return; }
                 }
             }
 

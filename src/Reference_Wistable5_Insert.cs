@@ -850,7 +850,7 @@ namespace WIS_ON_PadisPubForms
         bool message = false;
         bool ShengYu = false;
         bool M_certification = false;
-        bool O_certificaction = false;
+        bool O_certification = false;
 
         DataSet ds = null;
         private DataSet ds2 = null;
@@ -1173,12 +1173,12 @@ namespace WIS_ON_PadisPubForms
 
                 try
                 {
-                    DataSet dsll = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis60.queryByInfoID(_personid, WIS_PUB_ConsumeClass.Const.AddressCode, WIS_PUB_ConsumeClass.Const.userID)));
+                    DataSet ds60 = DataFormatter.RetrieveDataSet(KCDataFormatter.Decompress(wis60.queryByInfoID(_personid, WIS_PUB_ConsumeClass.Const.AddressCode, WIS_PUB_ConsumeClass.Const.userID)));
                     // When there are no rows the value is reset to empty, so nothing from a woman
                     // picked earlier is kept.
-                    if (dsll != null && dsll.Tables[0].Rows.Count > 0)
+                    if (ds60 != null && ds60.Tables[0].Rows.Count > 0)
                     {
-                        this._WISField60B0 = dsll.Tables[0].Rows[0]["wisfield60b0"].ToString().Trim();
+                        this._WISField60B0 = ds60.Tables[0].Rows[0]["wisfield60b0"].ToString().Trim();
                     }
                     else
                     {
@@ -1247,7 +1247,7 @@ namespace WIS_ON_PadisPubForms
                     // the tab shown right away, the others when they are next opened.
                     if (_personid != "")
                     {
-                        tphy = tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certificaction = false;
+                        tphy = tpsy = tpby = tpszjk = tpshfy = tpldls = relationship = message = ShengYu = M_certification = O_certification = false;
                         Bind();
                         tabControl1_SelectedIndexChanged(tabControl1, EventArgs.Empty);
                     }
@@ -2013,7 +2013,7 @@ namespace WIS_ON_PadisPubForms
         }
         #endregion
 
-        #region BindRelactionsoipMove()
+        #region BindRelactionshipMove()
         /// <summary>
         ///迁入申请
         /// </summary>
@@ -2491,16 +2491,16 @@ namespace WIS_ON_PadisPubForms
             }
             if (tabControl1.SelectedTab.Name.Equals("tblO_certification"))
             {
-                if (!O_certificaction)
+                if (!O_certification)
                 {
                     try
                     {
                         BindO_certification();
-                        O_certificaction = true;
+                        O_certification = true;
                     }
                     catch
                     {
-                        O_certificaction = false;
+                        O_certification = false;
                         MessageBox.Show("显示独生子女证信息出现错误！");
                         return;
                     }
