@@ -25,7 +25,7 @@ namespace WIS_ON_PadisPubForms
 		/// </summary>
 		private System.Windows.Forms.Control GetFocusedControl()
 		{
-			// Initialize the flag to null.
+			// Returns the control with focus, null if not found
 			Control focusControl = null;
 
 			// Follow the active controls down to the innermost one; a container that is only being

@@ -691,13 +691,12 @@ namespace WIS_ON_PadisPubForms
             {
                 this.BTN_CANCEL.PerformClick();
             }
-            // Key values 37 and 38 are Left and Up, and they move focus back. 39 and 40 are Right
-            // and Down, and they move focus forward.
-            if (e.KeyValue == 38 || e.KeyValue == 37)
+            // Left and Up move focus back; Right and Down move it forward.
+            if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Left)
             {
                 this.ProcessTabKey(false);
             }
-            if (e.KeyValue == 39 || e.KeyValue == 40)
+            if (e.KeyValue == (int)Keys.Right || e.KeyValue == (int)Keys.Down)
             {
                 this.ProcessTabKey(true);
             }

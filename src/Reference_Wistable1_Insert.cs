@@ -2549,14 +2549,14 @@ namespace WIS_ON_PadisPubForms
             {
                 BTN_CANCEL.PerformClick();
             }
-            // Key values 37 and 38 are Left and Up, and they move back one field as Shift+Tab
-            // does. Key values 39 and 40 are Right and Down, and the branch below moves forward.
+            // Left and Up move back one field as Shift+Tab does; Right and Down, in the branch
+            // below, move forward.
             // Inside multi-line or combo editors this overrides the arrow keys' own behaviour.
-            if (e.KeyValue == 38 || e.KeyValue == 37)
+            if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Left)
             {
                 this.ProcessTabKey(false);
             }
-            if (e.KeyValue == 39 || e.KeyValue == 40)
+            if (e.KeyValue == (int)Keys.Right || e.KeyValue == (int)Keys.Down)
             {
                 this.ProcessTabKey(true);
             }

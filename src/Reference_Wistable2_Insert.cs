@@ -1859,13 +1859,13 @@ namespace WIS_ON_PadisPubForms
             {//alt+取消
                 BTN_CANCEL.PerformClick();
             }
-            // Key codes 37 to 40 are the arrow keys. Left and Up move focus backwards (Shift+Tab);
+            // Left and Up move focus backwards (Shift+Tab);
             // Right and Down move it forwards.
-            if ((e.KeyValue == 38) || (e.KeyValue == 37))
+            if ((e.KeyValue == (int)Keys.Up) || (e.KeyValue == (int)Keys.Left))
             {
                 this.ProcessTabKey(false);
             }
-            else if ((e.KeyValue == 39) || (e.KeyValue == 40))
+            else if ((e.KeyValue == (int)Keys.Right) || (e.KeyValue == (int)Keys.Down))
             {
                 this.ProcessTabKey(true);
             }

@@ -1637,13 +1637,12 @@ namespace WIS_ON_PadisPubForms
             {
                 this.BTN_CANCEL.PerformClick();
             }
-            // Key codes 37 and 38 are Left and Up and move focus back as Shift+Tab does; 39 and 40
-            // are Right and Down and move forward.
-            if (e.KeyValue == 38 || e.KeyValue == 37)
+            // Left and Up move focus back as Shift+Tab does; Right and Down move forward.
+            if (e.KeyValue == (int)Keys.Up || e.KeyValue == (int)Keys.Left)
             {
                 this.ProcessTabKey(false);
             }
-            if (e.KeyValue == 39 || e.KeyValue == 40)
+            if (e.KeyValue == (int)Keys.Right || e.KeyValue == (int)Keys.Down)
             {
                 this.ProcessTabKey(true);
             }
