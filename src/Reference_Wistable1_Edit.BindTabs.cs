@@ -144,7 +144,7 @@ namespace WIS_ON_PadisPubForms
             dgwistable55.Refresh();
         }
         /// <summary>
-        /// This loader has no try/catch, unlike the other loaders. A failing query or decompression
+        /// Like BindWistable2, this loader has no try/catch. A failing query or decompression
         /// throws to whoever calls it, and no message box is shown here.
         /// </summary>
         private void Bindmoverhistory()
@@ -163,8 +163,8 @@ namespace WIS_ON_PadisPubForms
                 dgtblmovehistory.Cell(i + 1, 4).Text = Tl.fld2str(dstbl.Tables[0].Rows[i]["MANAGEBEGINDATE"]);
                 dgtblmovehistory.Cell(i + 1, 5).Text = Tl.fld2str(dstbl.Tables[0].Rows[i]["MANAGEENDDATE"]);
                 // DataRow lookup by column name falls back to a case-insensitive match, so "FLAG"
-                // here and "flag" above read the same column. Only columns 1 to 5 exist in this
-                // grid, so the whole row is tinted.
+                // here and "flag" above read the same column. The tint covers columns 1 to 5, the
+                // ones filled here.
                 if (Tl.fld2str(dstbl.Tables[0].Rows[i]["FLAG"]) == "G")//如果是当前合村就醒目显示
                 {
                     dgtblmovehistory.Range(i + 1, 1, i + 1, 5).ForeColor = Color.Red;

@@ -37,9 +37,8 @@ namespace WIS_ON_PadisPubForms
                 // The Substring(0, 12) calls need _wisfieldxgdw to have at least 12 characters, or
                 // they throw ArgumentOutOfRangeException. Here that exception is caught below and
                 // turns into the empty return value.
-                string s = wishu.insert("00791", _wisfield101, "", SubsManager.getLocalAddressName(_wisfield106.Trim()), _wisfield106.Trim(), "",
+                return wishu.insert("00791", _wisfield101, "", SubsManager.getLocalAddressName(_wisfield106.Trim()), _wisfield106.Trim(), "",
                     _wisfieldxgdw.Substring(0, 12), _wisfieldxgdw.Substring(0, 12), Const.userID);
-                return s;
             }
             catch (Exception er)
             {
@@ -200,11 +199,11 @@ namespace WIS_ON_PadisPubForms
                         {
                             // The household list dialog must return OK. Its hjdpersonid then
                             // becomes the person's household id.
-                            Frm_WistableHu_List dd = new Frm_WistableHu_List();
-                            if (dd.ShowDialog() == DialogResult.OK)
+                            Frm_WistableHu_List frm_hulist = new Frm_WistableHu_List();
+                            if (frm_hulist.ShowDialog() == DialogResult.OK)
                             {
-                                _strHuid = dd.hjdpersonid;
-                                dd.Dispose();
+                                _strHuid = frm_hulist.hjdpersonid;
+                                frm_hulist.Dispose();
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
@@ -245,7 +244,7 @@ namespace WIS_ON_PadisPubForms
                             {
                                 // Closing the list without choosing a household keeps this form
                                 // open, so the person cannot leave it without a household.
-                                dd.Dispose();
+                                frm_hulist.Dispose();
                                 MessageBox.Show("该人员尚未入户，请选择入户！", "提示");
                                 return;
                             }
@@ -330,11 +329,11 @@ namespace WIS_ON_PadisPubForms
                         }
                         else
                         {
-                            Frm_WistableHu_List dd = new Frm_WistableHu_List();
-                            if (dd.ShowDialog() == DialogResult.OK)
+                            Frm_WistableHu_List frm_hulist = new Frm_WistableHu_List();
+                            if (frm_hulist.ShowDialog() == DialogResult.OK)
                             {
-                                _strHuid = dd.hjdpersonid;
-                                dd.Dispose();
+                                _strHuid = frm_hulist.hjdpersonid;
+                                frm_hulist.Dispose();
                                 _hjdpersonid = _strHuid;
                                 try
                                 {
@@ -373,7 +372,7 @@ namespace WIS_ON_PadisPubForms
                             }
                             else
                             {
-                                dd.Dispose();
+                                frm_hulist.Dispose();
                                 MessageBox.Show("该人员尚未入户，请选择入户！", "提示");
                                 return;
                             }
@@ -403,7 +402,6 @@ namespace WIS_ON_PadisPubForms
                 MessageBox.Show("无对象不能查看档卡信息！", "提示");
                 return;
             }
-            WIS_PUB_ConsumeClass.util.Personnel per = new WIS_PUB_ConsumeClass.util.Personnel();
             WomanCard womancard = new WomanCard(_guid);
             // The card dialog opens only when WomanCard reports an empty Flag. Otherwise nothing
             // is shown.

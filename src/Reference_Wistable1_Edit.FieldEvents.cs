@@ -148,12 +148,12 @@ namespace WIS_ON_PadisPubForms
         /// </summary>
         private void wisfield116_Validating(object sender, CancelEventArgs e)
         {
-            string strInput = "";
+            string errorMessage = "";
             string str = this.WISFIELD116.getMyValue().Trim();
-            if (this.Valid_hyzk(str, out strInput))
+            if (this.Valid_hyzk(str, out errorMessage))
             {
                 e.Cancel = true;
-                MessageBox.Show(strInput, "提示");
+                MessageBox.Show(errorMessage, "提示");
                 return;
             }
         }
@@ -331,7 +331,6 @@ namespace WIS_ON_PadisPubForms
             }
             catch (Exception ex)
             {
-                string ColInfo = ex.Message.Replace("'", "");
                 // Every failure of the lookup gets the same message; the exception text is not
                 // shown.
                 MessageBox.Show("远程服务器无法处理请求，未能从公信接口获取该成员的户信息。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -374,7 +373,6 @@ namespace WIS_ON_PadisPubForms
             }
             catch (Exception ex)
             {
-                string ColInfo = ex.Message.Replace("'", "");
                 MessageBox.Show("远程服务器无法处理请求，未能从公信接口获取该成员的户信息。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
@@ -458,8 +456,8 @@ namespace WIS_ON_PadisPubForms
             // message. The order of the checks decides which message the user sees.
             string result = "";
 
-            // Person types 2 and 4 are the two household-head kinds. Their registered-address code
-            // must shorten to exactly 15 characters, i.e. a group-level unit.
+            // Person types 2 and 4 are the two inflow kinds. Their current-residence unit code must
+            // shorten to exactly 15 characters, i.e. a group-level unit.
             if (_strPersonType == "2" || _strPersonType == "4")//2：户主-A，4：户主-D
             {
                 if (WIS_PUB_ConsumeClass.util.BaseBusiness.GetShortBM(_wisfield104).Length != 15)

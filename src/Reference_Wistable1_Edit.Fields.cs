@@ -25,12 +25,9 @@ namespace WIS_ON_PadisPubForms
 		/// </summary>
 		private System.Windows.Forms.Control GetFocusedControl()
 		{
-			// Returns the control with focus, null if not found
-			Control focusControl = null;
-
 			// Follow the active controls down to the innermost one; a container that is only being
 			// entered has none yet, and its first selectable control in tab order gets the focus.
-			focusControl = this.ActiveControl;
+			Control focusControl = this.ActiveControl;
 			while (focusControl is ContainerControl)
 			{
 				ContainerControl box = (ContainerControl)focusControl;
@@ -140,7 +137,7 @@ namespace WIS_ON_PadisPubForms
 		DataSet dsO_certification = null;
 
 		/// <summary>
-		/// This starts false, and nothing shown here ever sets it.
+		/// Set once the first Bind() has run; while it is true the pregnancy tab is not loaded again.
 		/// </summary>
 		private bool expecting = false; // flag
 
@@ -503,7 +500,7 @@ namespace WIS_ON_PadisPubForms
 		private string guid = null;
 
 		/// <summary>
-		/// The save state starts empty, and nothing shown here changes it.
+		/// BTN_SAVE_Click sets it to "success"; after that BTN_CANCEL_Click skips its household check.
 		/// </summary>
 		private string strsavestate = "";
 
@@ -542,8 +539,7 @@ namespace WIS_ON_PadisPubForms
 
 		#region zgj
 		/// <summary>
-		/// This defaults to false, which is batch mode, so household-head checks are skipped unless
-		/// a caller sets it to true.
+		/// Callers set it; nothing in this form reads it.
 		/// </summary>
 		private bool _bFlag = false;
 		//用于标识：如果True则为正常添加人员，在点击确定的时候验证户主信息，如果False则为批量添加人员，不验证户主信息
@@ -752,7 +748,7 @@ namespace WIS_ON_PadisPubForms
 			}
 		}
 
-		//判断是否是局급队
+		//判断是否是局级队
 		private bool _JG = false;
 		/// <summary>
 		/// Despite the str prefix, this is a bool backed by _JG, which defaults to false.

@@ -38,8 +38,8 @@ namespace WIS_ON_PadisPubForms
 
             #region//地址
 
-            // The address field gets its own validation handler. It is wired before any value is
-            // loaded into the field.
+            // The marital-status field gets its own validation handler. It is wired before any value
+            // is loaded into the field.
             this.WISFIELD116.Validating += new CancelEventHandler(wisfield116_Validating);
 
             #endregion//地址
@@ -97,10 +97,9 @@ namespace WIS_ON_PadisPubForms
             {
                 #region//数据绑定 
 
-                // DsWistable1 loads the record for _guid and returns its flags. FlowState then
-                // combines those flags with the original 104 value, 106 and the reporting unit to
-                // classify the person. Because it relies on those fields, it must run after the
-                // load.
+                // DsWistable1 returns the record's manager type. FlowState combines it with the
+                // original 104 value, 106 and the reporting unit, which the caller set, to classify
+                // the person.
                 string strFlags = DsWistable1(_guid);
 
                 string strTable_Type = BaseBusiness.FlowState(strFlags, wisfield104_old, _wisfield106, _wisfieldsbdw);

@@ -44,7 +44,6 @@ namespace WIS_ON_PadisPubForms
             else
             {
                 string sbdw = dgwistable55.Cell(dgwistable55.Selection.FirstRow, 9).Text;
-                string wisfieldhoption = dgwistable55.Cell(dgwistable55.Selection.FirstRow, 12).Text;
                 // The check uses the reporting unit from column 9 of the selected row, along with
                 // the township and village codes as first loaded. A delete goes ahead directly
                 // only when the check returns "yes", ignoring case and surrounding spaces.

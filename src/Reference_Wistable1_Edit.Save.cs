@@ -749,7 +749,6 @@ namespace WIS_ON_PadisPubForms
 							_strHuDiZHi=WISFIELD106.getMyValue().Trim();
 							SBDW=_wisfield106;
 						}
-						Personnel _personnel=new Personnel();
 						// All dates are converted with ld2sd here, after validation and the ID
 						// cross-check, so the confirmation calls receive the converted form. The
 						// log lines above keep the values as entered.
@@ -938,7 +937,6 @@ namespace WIS_ON_PadisPubForms
 							_strHuDiZHi=WISFIELD106.getMyValue().Trim();
 							SBDW=_wisfield106;
 						}
-						Personnel _personnel=new Personnel();
 						_wisfield112 = Tl.ld2sd(_wisfield112);
 						_wisfield131 = Tl.ld2sd(_wisfield131);
 						_wisfield172 = Tl.ld2sd(_wisfield172);

@@ -36,10 +36,8 @@ namespace WIS_ON_PadisPubForms
                 return;
             }
             // Column 12 holds the reporting unit (SBDW) of the pregnancy row. The same text is
-            // sent again inside the inquiry payload as WISFIELDSBDW. DATEFLAG is read from column
-            // 15 but is not used in this handler.
+            // sent again inside the inquiry payload as WISFIELDSBDW.
             string SBDW = dgwistable2.Cell(dgwistable2.Selection.FirstRow, 12).Text;
-            string DATEFLAG = dgwistable2.Cell(dgwistable2.Selection.FirstRow, 15).Text;
 
             // The inquiry branch runs when GetSbdwEdit does not return "yes" (no permission), as in
             // the contraception, childbirth and health-check handlers.
@@ -200,10 +198,8 @@ namespace WIS_ON_PadisPubForms
                 return;
             }
 
-            // For contraception, SBDW is read from column 12 and DATEFLAG from column 15. The
-            // layout matches the pregnancy grid.
+            // For contraception, SBDW is read from column 12; the layout matches the pregnancy grid.
             string SBDW = dgwistable4.Cell(dgwistable4.Selection.FirstRow, 12).Text;
-            string DATEFLAG = dgwistable4.Cell(dgwistable4.Selection.FirstRow, 15).Text;
 
             // Here the inquiry path runs when GetSbdwEdit does not return "yes", and the direct
             // delete runs when it does.
@@ -344,10 +340,9 @@ namespace WIS_ON_PadisPubForms
                 return;
             }
 
-            // The childbirth grid has more columns, so SBDW is in column 16 and DATEFLAG in 19.
+            // The childbirth grid has more columns, so SBDW is in column 16.
             // Copying the indices from another table would read the wrong cells.
             string SBDW = dgwistable3.Cell(dgwistable3.Selection.FirstRow, 16).Text;
-            string DATEFLAG = dgwistable3.Cell(dgwistable3.Selection.FirstRow, 19).Text;
 
             // The inquiry is offered when GetSbdwEdit does not return "yes", matching the
             // contraception handler.
@@ -485,9 +480,8 @@ namespace WIS_ON_PadisPubForms
                 MessageBox.Show("请选择一条信息进行操作！", "操作失败", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
-            // The health-check grid is the narrowest: SBDW is in column 11 and DATEFLAG in 14.
+            // The health-check grid is the narrowest: SBDW is in column 11.
             string SBDW = dgwistable5.Cell(dgwistable5.Selection.FirstRow, 11).Text;
-            string DATEFLAG = dgwistable5.Cell(dgwistable5.Selection.FirstRow, 14).Text;
 
 
             // The inquiry is offered when GetSbdwEdit does not return "yes".
@@ -585,11 +579,11 @@ namespace WIS_ON_PadisPubForms
         {
             // This insert form for placement and removal records follows the same pattern, and
             // refreshes the Wistable55 grid only on showDate "OK".
-            Frm_Wistable55_OnLine_Insert fWis5 = new Frm_Wistable55_OnLine_Insert();
-            fWis5.guid = _guid;
-            fWis5.setButtonEnabled(false);
-            fWis5.ShowDialog();
-            if (fWis5.showDate == "OK")
+            Frm_Wistable55_OnLine_Insert fWis55 = new Frm_Wistable55_OnLine_Insert();
+            fWis55.guid = _guid;
+            fWis55.setButtonEnabled(false);
+            fWis55.ShowDialog();
+            if (fWis55.showDate == "OK")
             {
                 BindWistable55();
             }

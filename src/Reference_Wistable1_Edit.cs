@@ -123,7 +123,7 @@ namespace WIS_ON_PadisPubForms
         private Label label1;
         /// <summary>
         /// All five refresh buttons are wired to tabControl1_SelectedIndexChanged, so a refresh
-        /// reloads through the same handler as switching tabs.
+        /// goes through the same handler as switching tabs, which skips a tab already loaded.
         /// </summary>
         private Button sxWistable2;
         private Button sxWistable3;
