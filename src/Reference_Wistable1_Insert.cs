@@ -214,10 +214,9 @@ namespace WIS_ON_PadisPubForms
         private  Control GetFocusedControl()
         {
             // Returns the control with focus, null if not found
-            Control focusedControl = null;
             // Follow the active controls down to the innermost one; a container that is only being
             // entered has none yet, and its first selectable control in tab order gets the focus.
-            focusedControl = this.ActiveControl;
+            Control focusedControl = this.ActiveControl;
             while (focusedControl is ContainerControl)
             {
                 ContainerControl box = (ContainerControl)focusedControl;
@@ -537,8 +536,7 @@ namespace WIS_ON_PadisPubForms
                 // reply continues.
                 if (type.Equals("1") && sstye == "1")
                 {
-                    string ret_ss = "";
-                    ret_ss = padisonlie.getCooprationState(WISFIELD111.getMyValue(), _wisfield104, no_id);
+                    string ret_ss = padisonlie.getCooprationState(WISFIELD111.getMyValue(), _wisfield104, no_id);
                     if (ret_ss == "C")
                     {
                         MessageBox.Show("该对象不可以登记流入人口！", "校验数据的过程中发现了问题");
@@ -763,7 +761,6 @@ namespace WIS_ON_PadisPubForms
             try
             {
                 //人员基本信息
-                Personnel MyPersonnel = new Personnel();
                 // All dates are turned from the entry form into the 8-digit form before sending.
                 // This happens after the checks above, which still compare the entry-form values.
                 _wisfield112 = Tl.ld2sd(_wisfield112);
@@ -821,8 +818,8 @@ namespace WIS_ON_PadisPubForms
                     , _wisfield1b1
                     , _wisfield1b2
                     , ""
-                    , _beginTime.ToString()
-                    , _endTime.ToString()
+                    , _beginTime
+                    , _endTime
                     , p_wisfield111
                     , p_punm
                     , _hjdpersonid
@@ -882,8 +879,8 @@ namespace WIS_ON_PadisPubForms
                     , _wisfield1b1
                     , _wisfield1b2
                     , ""
-                    , _beginTime.ToString()
-                    , _endTime.ToString()
+                    , _beginTime
+                    , _endTime
                     , p_wisfield111
                     , p_punm
                     );
@@ -969,8 +966,8 @@ namespace WIS_ON_PadisPubForms
                         , _wisfield1b1
                         , _wisfield1b2
                         , ""
-                        , _beginTime.ToString()
-                        , _endTime.ToString()
+                        , _beginTime
+                        , _endTime
                         , _hjdpersonid);
                     }
                     else if (type.Equals("1") && sstye == "online")
@@ -1029,8 +1026,8 @@ namespace WIS_ON_PadisPubForms
                         , _wisfield1b1
                         , _wisfield1b2
                         , null
-                        , _beginTime.ToString()
-                        , _endTime.ToString());
+                        , _beginTime
+                        , _endTime);
                     }
                 }
                 // A reply that is neither "0" nor starting with "Z" is the new record's ID. It is
@@ -1157,20 +1154,19 @@ namespace WIS_ON_PadisPubForms
                 // keyed by a resident ID number, so the type can no longer be changed to one the
                 // number does not match.
                 this.WISField1F3.Enabled = false;
-                XmlNode txnode = xmldoc.SelectSingleNode("RESPONSE/RESULT/ROW/TX");
                 // SelectSingleNode returns null when the path is absent. The null then throws on
                 // ChildNodes, and the outer catch ends parsing with whatever fields were already
                 // set and bGetGAInfo false.
-                XmlNode rootnodes = xmldoc.SelectSingleNode("RESPONSE/RESULT");// 获得根节点
+                XmlNode resultNode = xmldoc.SelectSingleNode("RESPONSE/RESULT");// 获得根节点
                 // Every child of RESULT is treated as a row, and every child element of a row is
                 // matched by name. With several rows, later rows overwrite the values from earlier
                 // ones.
-                for (int j = 0; j < rootnodes.ChildNodes.Count; j++)
+                for (int j = 0; j < resultNode.ChildNodes.Count; j++)
                 {
-                    XmlNode nodes = rootnodes.ChildNodes[j];// ROW节点
-                    for (int i = 0; i < nodes.ChildNodes.Count; i++)
+                    XmlNode rowNode = resultNode.ChildNodes[j];// ROW节点
+                    for (int i = 0; i < rowNode.ChildNodes.Count; i++)
                     {
-                        XmlNode node = nodes.ChildNodes[i];
+                        XmlNode node = rowNode.ChildNodes[i];
                         switch (node.Name.Trim())
                         {
                             case "GMSFHM"://国民身份号码
@@ -2401,8 +2397,7 @@ namespace WIS_ON_PadisPubForms
                 // The reporting unit is cut to its first 12 characters for the two unit arguments.
                 // A reporting unit shorter than 12 characters makes Substring throw. That happens
                 // inside the try, so the method shows the error and returns "".
-                string strguid = wishu.insert("00791", _wisfield101, "", SubsManager.getLocalAddressName(_wisfield106.Trim()), _wisfield106.Trim(), "", _wisfieldsbdw.Substring(0, 12), _wisfieldsbdw.Substring(0, 12), Const.userID);
-                return strguid;
+                return wishu.insert("00791", _wisfield101, "", SubsManager.getLocalAddressName(_wisfield106.Trim()), _wisfield106.Trim(), "", _wisfieldsbdw.Substring(0, 12), _wisfieldsbdw.Substring(0, 12), Const.userID);
             }
             catch (System.Exception ex_)
             {

@@ -188,7 +188,6 @@ namespace WIS_ON_PadisPubForms
                 }
                 else
                 {
-                    Personnel personnel = new Personnel();
                     try
                     {
                         //进行基本信息的保存
@@ -203,8 +202,6 @@ namespace WIS_ON_PadisPubForms
 
                         //数据逻辑性校验
                         long _xia = Tl.DateDiff(Tl.DateInterval.Day, Convert.ToDateTime(time_chuxianshengyu), DateTime.Now);
-                        DateTime _wisfield201_d = Convert.ToDateTime(Tl.str2date(_wisfield201.ToString().Trim()));
-                        DateTime dat = DateTime.Now.AddYears(-1);
 
                         // 300 days is treated as about ten months. Past that the user must confirm
                         // with OK; Cancel leaves the form open and submits nothing.
@@ -516,22 +513,22 @@ namespace WIS_ON_PadisPubForms
                     // from the base record.
                     tepy = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(ManagerType, _WISField104, _WISField106, Wistable1sbdw);//计划生育流动 业务逻辑层         
                     //计算出现居地
-                    if (_WISField104.ToString() == "")
+                    if (_WISField104 == "")
                     {
                         //常住人口
                         WISFieldXJDW = Wistable1sbdw;
                     }
-                    else if (_WISField104.ToString().Length == 12)
+                    else if (_WISField104.Length == 12)
                     {
                         WISFieldXJDW = _WISField104.Trim().Substring(0, 12);
                     }
-                    else if (_WISField104.ToString().Length == 15)
+                    else if (_WISField104.Length == 15)
                     {
                         WISFieldXJDW = _WISField104.Trim().Substring(0, 15);
                     }
 
                     //计算户籍地
-                    if (_WISField106.ToString() == "")
+                    if (_WISField106 == "")
                     {
                         WISFieldHJDW = Wistable1sbdw;
                     }
@@ -1480,12 +1477,12 @@ namespace WIS_ON_PadisPubForms
             {
                 dgtblshengyu.Cell(i + 1, 0).Text = (i + 1).ToString();
                 dgtblshengyu.Cell(i + 1, 1).Text = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["GUID"]);
-                string strWISField58d1Flag = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["wisfieldsbdw"]);
+                string strSbdw = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["wisfieldsbdw"]);
                 // The submit-type column is filled only when the row has a reporting unit;
                 // otherwise it stays blank.
-                if (strWISField58d1Flag.Trim().Length != 0)
+                if (strSbdw.Trim().Length != 0)
                 {
-                    dgtblshengyu.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strWISField58d1Flag);
+                    dgtblshengyu.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strSbdw);
                 }
 
                 string strFlag = "";
@@ -1556,10 +1553,10 @@ namespace WIS_ON_PadisPubForms
             {
                 dgtblM_certification.Cell(i + 1, 0).Text = (i + 1).ToString();
                 dgtblM_certification.Cell(i + 1, 1).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["GUID"]);
-                string strWISField58d1Flag = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (strWISField58d1Flag.Trim().Length != 0)
+                string strSbdw = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (strSbdw.Trim().Length != 0)
                 {
-                    dgtblM_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strWISField58d1Flag);
+                    dgtblM_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strSbdw);
                 }
                 dgtblM_certification.Cell(i + 1, 3).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["WISField60B0"]);
                 dgtblM_certification.Cell(i + 1, 4).Text = SubsManager.getAddressName(Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]));
@@ -1600,10 +1597,10 @@ namespace WIS_ON_PadisPubForms
             {
                 dgtblO_certification.Cell(i + 1, 0).Text = (i + 1).ToString();
                 dgtblO_certification.Cell(i + 1, 1).Text = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["guid"]);
-                string strWISField58d1Flag = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (strWISField58d1Flag.Trim().Length != 0)
+                string strSbdw = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (strSbdw.Trim().Length != 0)
                 {
-                    dgtblO_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strWISField58d1Flag);
+                    dgtblO_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(strSbdw);
                 }
 
 
