@@ -138,9 +138,9 @@ namespace WIS_ON_PadisPubForms
 
             this.packetData();
             this.setothergrid();
-            // With no mother id, the birth-history tab is shown and marked as loaded so that no
-            // query runs for it. With one, the first tab stays selected without a change event,
-            // so its pregnancy history is loaded here.
+            // With no mother id, the birth-history tab is shown; its change event loads it, and it
+            // is then marked as loaded. With one, the first tab stays selected without a change
+            // event, so its pregnancy history is loaded here.
             if (personid == null || personid == "")
             {
                 tabControl1.SelectedIndex = 1;
@@ -193,11 +193,11 @@ namespace WIS_ON_PadisPubForms
                 this.type = "常住";
             }
 
-            string sAddr = validateData();
+            string validationError = validateData();
 
-            if (!sAddr.Equals(""))
+            if (!validationError.Equals(""))
             {
-                MessageBox.Show(sAddr, "校验数据的过程中发现了问题", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+                MessageBox.Show(validationError, "校验数据的过程中发现了问题", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
                 return;
             }
 
@@ -249,7 +249,6 @@ namespace WIS_ON_PadisPubForms
             }
             try
             {
-                WIS_PUB_ConsumeClass.util.Personnel pe = new WIS_PUB_ConsumeClass.util.Personnel();
                 
                 // The dates are converted only after validation, because validateData reads the
                 // raw control values and converts them itself.
@@ -257,8 +256,8 @@ namespace WIS_ON_PadisPubForms
                 _wisfield317 = WIS_PUB_Class.Tl.ld2sd(_wisfield317);
 
                
-                bool oman_flag = false;
-                string request = "";
+                bool addToHousehold = false;
+                string reply = "";
                 // p_type "2" takes the FolwOut path, which can also add the child as a household
                 // member. Every other value takes the FolwIn path.
                 if (p_type == "2")
@@ -277,7 +276,7 @@ namespace WIS_ON_PadisPubForms
                     MessageBoxButtons.OKCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1)
                     == DialogResult.OK)
                     {
-                        oman_flag = true;
+                        addToHousehold = true;
                         // The child's sex code selects the household relation code: "00011" gives
                         // "000220", and any other value gives "000230".
                         if (this._wisfield304.Equals("00011"))
@@ -304,7 +303,7 @@ namespace WIS_ON_PadisPubForms
                         // becomes "123456000000000".
                         if (p_wisfield104.Length < 15) p_wisfield104 = p_wisfield104.PadRight(15, '0');
                         if (p_wisfield106.Length < 15) p_wisfield106 = p_wisfield106.PadRight(15, '0');
-                        request = _Padis.Reference_FolwOut_Wistable3(
+                        reply = _Padis.Reference_FolwOut_Wistable3(
                                                                  p_guid,
                                                                  p_wisfield111,
                                                                  personid,
@@ -333,7 +332,7 @@ namespace WIS_ON_PadisPubForms
                     {
                         // When the user declines, the same call is made with the household flag
                         // false and with the address names and hjdpersonid left blank.
-                        request = _Padis.Reference_FolwOut_Wistable3(
+                        reply = _Padis.Reference_FolwOut_Wistable3(
                                                                 p_guid,
                                                                 p_wisfield111,
                                                                 personid,
@@ -361,9 +360,9 @@ namespace WIS_ON_PadisPubForms
                 }
                 else
                 {
-                   // The flow-in call carries no household fields, so oman_flag stays false and no
+                   // The flow-in call carries no household fields, so addToHousehold stays false and no
                    // member dialog follows.
-                   request = _Padis.Reference_FolwIn_Wistable3(
+                   reply = _Padis.Reference_FolwIn_Wistable3(
                                                               p_guid,
                                                               p_wisfield111,
                                                               personid,
@@ -383,43 +382,43 @@ namespace WIS_ON_PadisPubForms
                                                               p_wisfield104, p_wisfield106, null, "", WISFIELD101.getMyValue()
                                                             );
                 }
-                string[] Reqs = request.Split('|');
+                string[] Reqs = reply.Split('|');
                 // A reply holding a '|' is treated as code "2" (saved, with an open pregnancy
                 // record), whatever its first part says. The first part is still kept in Reqs[0],
                 // which is the id passed to FrmAllInfo below.
-                if (Reqs.Length > 1) request = "2";
+                if (Reqs.Length > 1) reply = "2";
 
                 // Reply codes from the service: "0" means failure, "2" means saved with an open
                 // pregnancy record, anything starting with "Z" is a failure carrying an error
                 // code, and "5" means no permission. Any other value counts as plain success.
-                if (request != "0" && request != "2" && !request.StartsWith("Z") && request != "5")
+                if (reply != "0" && reply != "2" && !reply.StartsWith("Z") && reply != "5")
                 {
                     MessageBox.Show("信息录入成功！", "生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DialogResult = DialogResult.OK;
                     this.showDate = "OK";
                 }
-                else if (request == "2")
+                else if (reply == "2")
                 {
                     MessageBox.Show("信息录入成功！【注意：该对象存在未关闭的妊娠信息！】","生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     DialogResult = DialogResult.OK;
                     this.showDate = "OK";
                 }
-                else if (request.StartsWith("Z"))
+                else if (reply.StartsWith("Z"))
                 {
-                    MessageBox.Show("信息录入失败！(错误代码：" + request + ")", "生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    MessageBox.Show("信息录入失败！(错误代码：" + reply + ")", "生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else if (request == "5")
+                else if (reply == "5")
                 {
                     MessageBox.Show("没有权限进行该项操作！", "生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                else  if (request == "0")
+                else  if (reply == "0")
                 {
                     MessageBox.Show("信息录入失败！", "生养信息新增提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 // The household-member dialog opens only when the user agreed to add the child to
-                // the household (oman_flag) and the reply was not a failure or a permission
+                // the household (addToHousehold) and the reply was not a failure or a permission
                 // refusal. It is keyed by the first '|' part of the reply.
-                if (oman_flag && (!request.Equals("0")) && !request.Equals("5") && !request.StartsWith("Z") && request != "" && request != null)
+                if (addToHousehold && (!reply.Equals("0")) && !reply.Equals("5") && !reply.StartsWith("Z") && reply != "" && reply != null)
                 {
                     // Reqs[0] is the whole reply when it held no '|', and the first segment when
                     // it did.
@@ -1173,12 +1172,12 @@ namespace WIS_ON_PadisPubForms
                 dgtblmessage.Cell(i + 1, 0).Text = (i + 1).ToString();
                 dgtblmessage.Cell(i + 1, 1).Text = WIS_PUB_Class.Tl.fld2str(dstblmessage.Tables[0].Rows[i]["GUID"]);
                 string messagetype = "";
-                string messageDesc = WIS_PUB_Class.Tl.fld2str(dstblmessage.Tables[0].Rows[i]["messagetype"]);
+                string messageTypeCode = WIS_PUB_Class.Tl.fld2str(dstblmessage.Tables[0].Rows[i]["messagetype"]);
                 // Message types "1" to "3" map to the submitting side. Any other value shows
                 // blank.
-                if (messageDesc.Equals("1")) { messagetype = "流入地提交"; }
-                else if (messageDesc.Equals("2")) { messagetype = "流出地提交"; }
-                else if (messageDesc.Equals("3")) { messagetype = "异地提交"; }
+                if (messageTypeCode.Equals("1")) { messagetype = "流入地提交"; }
+                else if (messageTypeCode.Equals("2")) { messagetype = "流出地提交"; }
+                else if (messageTypeCode.Equals("3")) { messagetype = "异地提交"; }
                 dgtblmessage.Cell(i + 1, 2).Text = messagetype;
                 dgtblmessage.Cell(i + 1, 3).Text = WIS_PUB_ConsumeClass.SubsManager.getSystemParamValue(WIS_PUB_Class.Tl.fld2str(dstblmessage.Tables[0].Rows[i]["messageclass"]));
                 dgtblmessage.Cell(i + 1, 4).Text = WIS_PUB_Class.Tl.ld2sd(WIS_PUB_Class.Tl.fld2str(dstblmessage.Tables[0].Rows[i]["SENDDATE"]));

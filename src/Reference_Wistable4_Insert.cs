@@ -138,7 +138,6 @@ namespace WIS_ON_PadisPubForms
                 return;
             }
 
-            WIS_PUB_ConsumeClass.util.Personnel p_update = new WIS_PUB_ConsumeClass.util.Personnel();
             try
             {
                 // Only the two dates are converted with ld2sd before sending; the other fields go
@@ -363,12 +362,12 @@ namespace WIS_ON_PadisPubForms
         }
 
         /// <summary>
-        /// Opens the person picker restricted by the enum casts (1, 5) and then loads the chosen
+        /// Opens the person picker for women (data type 5) and then loads the chosen
         /// person's base record.
         /// </summary>
         private void button1_Click(object sender, EventArgs e)
         {
-            Frm_RengYuanJS p_reg = new Frm_RengYuanJS((Frm_RengYuanJS.enumSex)1, (Frm_RengYuanJS.enumDataType)5);
+            Frm_RengYuanJS p_reg = new Frm_RengYuanJS(Frm_RengYuanJS.enumSex.女, (Frm_RengYuanJS.enumDataType)5);
             // When the picker is cancelled, the earlier person and fields stay as they were.
             if (p_reg.ShowDialog() == DialogResult.OK)
             {
@@ -1000,8 +999,7 @@ namespace WIS_ON_PadisPubForms
         }
 
         /// <summary>
-        /// Fills the contraception grid. Both Load and Bind rely on it to set the contraception
-        /// flag only once.
+        /// Fills the contraception grid (dgwistable4) for the current person.
         /// </summary>
         private void BindWistable4()
         {
@@ -1218,23 +1216,23 @@ namespace WIS_ON_PadisPubForms
                 this.dgtblrelationship.Cell(1 + i, 0).Text = (i + 1).ToString();
                 this.dgtblrelationship.Cell(1 + i, 1).Text = Tl.fld2str(dstblre.Tables[0].Rows[i]["GUID"]);
 
-                string flag = null;
-                string s = Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);
+                string flagDesc = null;
+                string flag = Tl.fld2str(dstblre.Tables[0].Rows[i]["flag"]);
                 // An empty flag means pending, "1" accepted, "2" rejected; any other value leaves
                 // the status cell empty.
-                if (string.IsNullOrEmpty(s))
+                if (string.IsNullOrEmpty(flag))
                 {
-                    flag = "待受理";
+                    flagDesc = "待受理";
                 }
-                else if (s.Equals("1"))
+                else if (flag.Equals("1"))
                 {
-                    flag = "已受理";
+                    flagDesc = "已受理";
                 }
-                else if (s.Equals("2"))
+                else if (flag.Equals("2"))
                 {
-                    flag = "不受理";
+                    flagDesc = "不受理";
                 }
-                this.dgtblrelationship.Cell(1 + i, 2).Text = flag;
+                this.dgtblrelationship.Cell(1 + i, 2).Text = flagDesc;
 
                 this.dgtblrelationship.Cell(1 + i, 3).Text = SubsManager.getAddressName(Tl.fld2str(dstblre.Tables[0].Rows[i]["MigrationOutAddresscode"]));
                 this.dgtblrelationship.Cell(1 + i, 4).Text = SubsManager.getAddressName(Tl.fld2str(dstblre.Tables[0].Rows[i]["MigrationInAddresscode"]));
@@ -1339,12 +1337,12 @@ namespace WIS_ON_PadisPubForms
                 this.dgtblshengyu.Cell(1 + i, 0).Text = (i + 1).ToString();
                 this.dgtblshengyu.Cell(1 + i, 1).Text = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["GUID"]);
 
-                string a = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["wisfieldsbdw"]);
+                string wisfieldsbdw = Tl.fld2str(dsShengYu.Tables[0].Rows[i]["wisfieldsbdw"]);
                 // The submission type is filled only when the row has a reporting unit; otherwise
                 // the cell stays empty.
-                if (a.Trim().Length != 0)
+                if (wisfieldsbdw.Trim().Length != 0)
                 {
-                    this.dgtblshengyu.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(a);
+                    this.dgtblshengyu.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(wisfieldsbdw);
                 }
                 string shenheu = "";
                 // "0" pending, "1" approved, "2" cancelled, "5" added later; any other value,
@@ -1414,10 +1412,10 @@ namespace WIS_ON_PadisPubForms
                 this.dgtblM_certification.Cell(1 + i, 0).Text = (i + 1).ToString();
                 this.dgtblM_certification.Cell(1 + i, 1).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["GUID"]);
 
-                string a = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (a.Trim().Length != 0)
+                string wisfieldsbdw = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (wisfieldsbdw.Trim().Length != 0)
                 {
-                    this.dgtblM_certification.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(a);
+                    this.dgtblM_certification.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(wisfieldsbdw);
                 }
                 this.dgtblM_certification.Cell(1 + i, 3).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["WISField60B0"]);
                 this.dgtblM_certification.Cell(1 + i, 4).Text = SubsManager.getAddressName(Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]));
@@ -1459,10 +1457,10 @@ namespace WIS_ON_PadisPubForms
                 this.dgtblO_certification.Cell(1 + i, 0).Text = (i + 1).ToString();
                 this.dgtblO_certification.Cell(1 + i, 1).Text = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["guid"]);
 
-                string a = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (a.Trim().Length != 0)
+                string wisfieldsbdw = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (wisfieldsbdw.Trim().Length != 0)
                 {
-                    this.dgtblO_certification.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(a);
+                    this.dgtblO_certification.Cell(1 + i, 2).Text = WIS_PUB_ConsumeClass.util.BaseBusiness.FlowState(wisfieldsbdw);
                 }
                 this.dgtblO_certification.Cell(1 + i, 3).Text = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["WISField59A9"]);
                 this.dgtblO_certification.Cell(1 + i, 4).Text = Tl.ld2sd(Tl.fld2str(dsO_certification.Tables[0].Rows[i]["WISField59A0"]));

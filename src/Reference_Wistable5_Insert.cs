@@ -2239,10 +2239,10 @@ namespace WIS_ON_PadisPubForms
             {
                 this.dgtblM_certification.Cell(i + 1, 0).Text = (i + 1).ToString();
                 this.dgtblM_certification.Cell(i + 1, 1).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["GUID"]);
-                string submitType = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (submitType.Trim().Length != 0)
+                string wisfieldsbdw = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (wisfieldsbdw.Trim().Length != 0)
                 {
-                    this.dgtblM_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(submitType);
+                    this.dgtblM_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(wisfieldsbdw);
                 }
                 this.dgtblM_certification.Cell(i + 1, 3).Text = Tl.fld2str(dsM_certification.Tables[0].Rows[i]["WISField60B0"]);
                 this.dgtblM_certification.Cell(i + 1, 4).Text = SubsManager.getAddressName(Tl.fld2str(dsM_certification.Tables[0].Rows[i]["wisfieldsbdw"]));
@@ -2285,10 +2285,10 @@ namespace WIS_ON_PadisPubForms
             {
                 this.dgtblO_certification.Cell(i + 1, 0).Text = (i + 1).ToString();
                 this.dgtblO_certification.Cell(i + 1, 1).Text = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["guid"]);
-                string submitType = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
-                if (submitType.Trim().Length != 0)
+                string wisfieldsbdw = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["wisfieldsbdw"]);
+                if (wisfieldsbdw.Trim().Length != 0)
                 {
-                    this.dgtblO_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(submitType);
+                    this.dgtblO_certification.Cell(i + 1, 2).Text = BaseBusiness.FlowState(wisfieldsbdw);
                 }
                 this.dgtblO_certification.Cell(i + 1, 3).Text = Tl.fld2str(dsO_certification.Tables[0].Rows[i]["WISField59A9"]);
                 this.dgtblO_certification.Cell(i + 1, 4).Text = Tl.ld2sd(Tl.fld2str(dsO_certification.Tables[0].Rows[i]["WISField59A0"]));

@@ -43,8 +43,8 @@ namespace WIS_ON_PadisPubForms
             f.ShowDialog();
             if (f.DialogResult == DialogResult.OK)
             {
-                HJDCX.setMyValue(f.addrName.ToString().Trim());
-                _addresscode = f.addrID.ToString().Trim();
+                HJDCX.setMyValue(f.addrName.Trim());
+                _addresscode = f.addrID.Trim();
             }
         }
 
@@ -193,8 +193,7 @@ namespace WIS_ON_PadisPubForms
 
                 if (newPageIndex > 1)
                 {
-                    string q2 = q.Trim();
-                    if (!q2.Equals(lastTimesSql))
+                    if (!q.Trim().Equals(lastTimesSql))
                     {
                         if (MessageBox.Show("您选择的查询条件发生了改变，因此页码需要重新计算。\n\n  说明：\n\n        选择\"是\"系统将返回符合本次查询条件的第一页记录;\n\n        选择\"否\"则放弃这次查询","查询提示", MessageBoxButtons.YesNo, MessageBoxIcon.Information,  MessageBoxDefaultButton.Button2) == DialogResult.Yes)
                         {
@@ -260,7 +259,6 @@ namespace WIS_ON_PadisPubForms
                 {
                     Grd_DATALIST.Cell(i + 1, 1).Text = Tl.fld2str(dt.Rows[i]["GUID"]);
                     
-                    String address_id = Tl.fld2str(dt.Rows[i]["MANAGERTYPE"]);
                     String wisfield104 = Tl.fld2str(dt.Rows[i]["WISFIELD104"]);
                     String wisfield106 = Tl.fld2str(dt.Rows[i]["WISFIELD106"]);
 
