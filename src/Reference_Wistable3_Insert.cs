@@ -138,13 +138,12 @@ namespace WIS_ON_PadisPubForms
 
             this.packetData();
             this.setothergrid();
-            // With no mother id, the birth-history tab is shown; its change event loads it, and it
-            // is then marked as loaded. With one, the first tab stays selected without a change
-            // event, so its pregnancy history is loaded here.
+            // With no mother id, the birth-history tab is shown; its change event loads it and
+            // marks it loaded only when the data came back. With one, the first tab stays selected
+            // without a change event, so its pregnancy history is loaded here.
             if (personid == null || personid == "")
             {
                 tabControl1.SelectedIndex = 1;
-                birth = true;
             }
             else setsubclass();
             button1.Select();
