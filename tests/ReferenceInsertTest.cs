@@ -354,6 +354,54 @@ namespace WIS.Tests
             });
         }
 
+        /// <summary>
+        /// As on a desktop: a window manager (twm) runs, the form is modal as Program shows it, and the pointer
+        /// stays on 公信, so the progress window is not yet the active one when the lookup ends.
+        /// </summary>
+        [Fact]
+        public void PublicSecurityLookupClosesItsWindowUnderAWindowManager()
+        {
+            using (var wm = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("twm") { UseShellExecute = false, RedirectStandardError = true, RedirectStandardOutput = true }))
+            {
+                System.Threading.Thread.Sleep(1000);
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        var f = new Reference_Wistable1_Insert(Const.AddressCode) { type = "1" };
+                        bool stuck = false;
+                        Exception error = null;
+                        f.Shown += (s, e) => f.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                Set(f, "WISFIELD111", "430104880512002");
+                                Button b = F<Button>(f, "button5");
+                                Cursor.Position = b.PointToScreen(new System.Drawing.Point(b.Width / 2, b.Height / 2));
+                                var watchdog = new Timer { Interval = 5000 };
+                                watchdog.Tick += (s2, e2) =>
+                                {
+                                    watchdog.Stop();
+                                    var w = Application.OpenForms.OfType<ProgressWindow>().FirstOrDefault(p => p.Visible);
+                                    if (w != null) { stuck = true; w.DialogResult = DialogResult.Cancel; }
+                                };
+                                watchdog.Start();
+                                b.PerformClick();
+                                watchdog.Stop();
+                                Assert.False(stuck, "the progress window stayed open");
+                                Assert.Equal("李秀英", Get(f, "WISFIELD101"));
+                            }
+                            catch (Exception ex) { error = ex; }
+                            f.Close();
+                        }));
+                        f.ShowDialog();
+                        if (error != null) throw error;
+                    });
+                }
+                finally { wm.Kill(); }
+            }
+        }
+
         [Fact]
         public void LeavingTheIdNumberDerivesBirthAndSexUnlessGoingToCancel()
         {

@@ -5,7 +5,8 @@ namespace WIS_PUB_Forms
 {
     /// <summary>
     /// 进度窗口：调用窗体模态显示它，工作线程完成后调用 End。End 可在任一线程调用、可重复调用，
-    /// 窗口尚未显示时调用则显示后立即关闭。
+    /// 窗口尚未显示时调用则显示后立即关闭。关闭靠设置 DialogResult 结束模态显示，而不用 Close：
+    /// 有窗口管理器时新窗口要稍后才被激活，此前调用窗体仍是活动的模态窗体，Mono 会忽略对本窗口的 Close。
     /// </summary>
     public partial class ProgressWindow : Form, IProgressCallback
     {
@@ -31,13 +32,13 @@ namespace WIS_PUB_Forms
 
         private void DoEnd()
         {
-            if (Visible) Close();
+            if (Visible) DialogResult = DialogResult.Cancel;
         }
 
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            if (ended) Close();
+            if (ended) DialogResult = DialogResult.Cancel;
         }
 
         private void cancelButton_Click(object sender, EventArgs e)
